@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using System.Threading.Tasks;
+using System.Drawing;
+
+using GTA;
+using GTA.Native;
+using GTA.Math;
+using System.Speech.Recognition;
+using System.Speech.Synthesis;
+using Resources;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        private void SpawnScene()
+        {
+            PickRandomSpawn();
+            ChooseMessage(4);
+            Model vicMod = new Model(vehicleModelName);
+            vicMod.Request(1000);
+            if (vicMod.IsInCdImage && vicMod.IsValid)
+            {
+                while (!vicMod.IsLoaded) Script.Wait(0);
+                HelicopterVehicle = World.CreateVehicle(vicMod, new Vector3(spawnX2, spawnY2, spawnZ2));
+                HelicopterVehicle.Heading = spawnHeading;
+                HelicopterVehicle.PlaceOnGround();
+            }
+            HealedPed = World.CreateRandomPed(HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, 5, 0)));
+            HealedPed.Heading = pedHeading;
+
+            if (HealedPed != null && HealedPed.Exists())
+            {
+                Script.Wait(50);
+                int isTherePed = random.Next(10);
+                if (isTherePed < 5)
+                {
+                    pedKilled = true;
+                    HealedPed.Health = 0;
+                }
+                else
+                {
+                    pedKilled = false;
+                    HealedPed.Health = 10;
+                }
+            }
+            if (LocationIndex == 2)
+            {
+                IsDialogPlaying = true;
+                IsTimerExpired = true;
+                ChooseMessage(0);
+                Model repModel = new Model(vehicleModelName);
+                repModel.Request(1000);
+                if (repModel.IsInCdImage && repModel.IsValid)
+                {
+                    while (!repModel.IsLoaded) Script.Wait(0);
+                    PoliceVehicle = World.CreateVehicle(repModel, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, -8, 0)), spawnHeading);
+                    PoliceVehicle.PlaceOnGround();
+                    PoliceVehicle.SirenActive = true;
+                    PoliceVehicle.LeftIndicatorLightOn = true;
+                    PoliceVehicle.RightIndicatorLightOn = true;
+                }
+
+                IsTimerExpired = true;
+                Model truckModel = new Model(StringTable.GetString(3346));
+                truckModel.Request(1000);
+                if (truckModel.IsInCdImage && truckModel.IsValid)
+                {
+                    while (!truckModel.IsLoaded) Script.Wait(0);
+                    ExtraVehicle = World.CreateVehicle(truckModel, PoliceVehicle.GetOffsetInWorldCoords(new Vector3(0, -10, 0)), spawnHeading);
+                    ExtraVehicle.PlaceOnGround();
+                    ExtraVehicle.SirenActive = true;
+                    ExtraVehicle.LeftIndicatorLightOn = true;
+                    ExtraVehicle.RightIndicatorLightOn = true;
+                }
+                Model Amb = new Model(PedHash.Fireman01SMY);
+                Amb.Request(1000);
+                if (Amb.IsInCdImage && Amb.IsValid)
+                {
+                    while (!Amb.IsLoaded) Script.Wait(0);
+                    CaptorPed = World.CreatePed(Amb, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0)));
+                    Script.Wait(1050);
+                    CaptorPed.Heading = HealedPed.Heading + 90;
+                    Script.Wait(50);
+                    HostagePed = World.CreatePed(Amb, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.2f, 2.5f, 0)));
+                    GuardPed = World.CreatePed(Amb, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.4f, -3.32f, 0)));
+                    GuardPed.Heading = HelicopterVehicle.Heading - 183f;
+                    DriverPed = World.CreatePed(Amb, HealedPed.Position.Around(1.3f));
+                }
+                Model Swat = new Model(PedHash.Cop01SMY);
+                Swat.Request(1000);
+                if (Swat.IsInCdImage && Swat.IsValid)
+                {
+                    while (!Swat.IsLoaded) Script.Wait(0);
+                    guardPed = World.CreatePed(Swat, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.58f, -0.5f, 0)));
+                    Script.Wait(1050);
+                    guardPed.Heading = HelicopterVehicle.Heading - 90;
+                    Script.Wait(50);
+                    var legit = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    ArmedPedA = World.CreatePed(Swat, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(0.65f, -4.9f, 0)));
+                    Script.Wait(10);
+                    ArmedPedA.Heading = ExtraVehicle.Heading - 180;
+                    Script.Wait(10);
+                    var legit2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+
+                }
+                ReasonText = StringTable.GetString(11540);
+            }
+            else
+            {
+                ChooseMessage(0);
+                IsDialogPlaying = true;
+                Model repModel = new Model(vehicleModelName);
+                repModel.Request(1000);
+                if (repModel.IsInCdImage && repModel.IsValid)
+                {
+                    while (!repModel.IsLoaded) Script.Wait(0);
+                    PoliceVehicle = World.CreateVehicle(repModel, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, -11, 0)), spawnHeading);
+                    PoliceVehicle.PlaceOnGround();
+                    PoliceVehicle.SirenActive = true;
+                    PoliceVehicle.LeftIndicatorLightOn = true;
+                    PoliceVehicle.RightIndicatorLightOn = true;
+                }
+                Model Swat = new Model(PedHash.Cop01SMY);
+                Swat.Request(1000);
+                if (Swat.IsInCdImage && Swat.IsValid)
+                {
+                    while (!Swat.IsLoaded) Script.Wait(0);
+                    guardPed = World.CreatePed(Swat, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0)));
+                    Script.Wait(1050);
+                    guardPed.Heading = HealedPed.Heading + 90;
+                    Script.Wait(50);
+                    var legit = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    ArmedPedA = World.CreatePed(Swat, PoliceVehicle.GetOffsetInWorldCoords(new Vector3(0.65f, -5f, 0)));
+                    ArmedPedA.Heading = PoliceVehicle.Heading - 180;
+                    var legit2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                }
+                ReasonText = StringTable.GetString(10815);
+            }
+            HelicopterVehicle.Heading = spawnHeading + 20;
+            HelicopterVehicle.OpenDoor(VehicleDoor.Hood, true, true);
+            HelicopterVehicle.OpenDoor(VehicleDoor.Trunk, false, true);
+            HelicopterVehicle.BurstTire(1);
+
+            targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
+            targetBlip.Color = BlipColor.Red;
+            targetBlip.ShowRoute = true;
+            targetBlip.Sprite = BlipSprite.PersonalVehicleCar;
+            targetBlip.IsFlashing = true;
+            TitleText = StringTable.GetString(11573);
+            if (speechEnabled)
+            {
+                SpeechSynthesizer TTS_EN_US = TTS_call;
+                Prompt StopSpeak = TTS_EN_US.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName);
+                TTS_call.Rate = -3;
+            }
+            CallInfo();
+            this.Tick += new System.EventHandler(this.OnTick4);
+            this.Interval = 10;
+        }
+
+        private void OnTick4(object sender, System.EventArgs e)
+        {
+            if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 65)
+            {
+                if (!IsCallActive)
+                {
+                    IsCallActive = true;
+
+                    HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6, -1, true, 6);
+                    HealedPed.AlwaysKeepTask = true;
+                    Script.Wait(5);
+                    HealedPed.Position = new Vector3(HealedPed.Position.X, HealedPed.Position.Y, HealedPed.Position.Z + 10);
+                    Script.Wait(5);
+                    float Cel = World.GetGroundHeight(HealedPed.Position);
+                    Script.Wait(5);
+                    HealedPed.Position = new Vector3(HealedPed.Position.X, HealedPed.Position.Y, Cel);
+                    Script.Wait(5);
+                    HealedPed.FreezePosition = true;
+                    if (IsTimerExpired || IsDialogPlaying)
+                    {
+                        if (LocationIndex == 2)
+                        {
+                            Model obj = new Model(StringTable.GetString(1685));
+                            obj.Request(2000);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(-0.35f, -8.2f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(0.5f, -6.5f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.5f, -4f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 1f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 4f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 7f, 0)), true, true);
+                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 12f, 0)), true, true);
+                            if (CaptorPed != null && CaptorPed.Exists())
+                            {
+                                CaptorPed.Position = HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0));
+                                CaptorPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6, 65000, true, 6);
+                            }
+                            HostagePed.Task.TurnTo(HelicopterVehicle);
+                            Function.Call((Hash)0x142A02425FF02BD9, guardPed, StringTable.GetString(11580), 0, false);
+                            Function.Call((Hash)0x142A02425FF02BD9, ArmedPedA, StringTable.GetString(11623), 0, false);
+                            Function.Call((Hash)0x142A02425FF02BD9, GuardPed, StringTable.GetString(11684), 0, false);
+                            GuardPed.Position = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.6f, -3.22f, 0));
+                        }
+                        else
+                        {
+                            if (guardPed != null && guardPed.Exists())
+                            {
+                                guardPed.Position = HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0));
+                                guardPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6, 65000, true, 6);
+                            }
+                            Function.Call((Hash)0x142A02425FF02BD9, ArmedPedA, StringTable.GetString(11623), 0, false);
+                        }
+                    }
+                }
+            }
+            if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13)
+            {
+                if (!cleanupDone)
+                {
+                    cleanupDone = true;
+                    this.Tick -= new System.EventHandler(this.OnTick4);
+                    targetBlip.Remove();
+                    if (speechEnabled)
+                    {
+                        Prompt StopSpeak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
+                        TTS_call.Rate = -3;
+                    }
+                    UI.ShowSubtitle(StringTable.GetString(11081), 5000);
+                }
+            }
+        }
+    }
+}

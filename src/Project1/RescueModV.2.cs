@@ -1,0 +1,538 @@
+using System;
+using GTA;
+using GTA.Native;
+using System.Windows.Forms;
+using GTA.Math;
+using System.Media;
+using Resources;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        private void DrawOverlay(object sender, EventArgs e)
+        {
+            ((UIRectangle)HudContainer).Draw();
+
+            Function.Call(Hash.HIDE_HUD_AND_RADAR_THIS_FRAME);
+        }
+
+        private void SpawnVehicles()
+        {
+            Model primaryModel;
+
+            if ((LocationIndex == 1))
+            {
+                if ((Mode == 1))
+                {
+                    primaryModel = new Model(StringTable.GetString(3346));
+
+                    primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(-637.805f, -113.112f, 38.069f), 81.902f);
+                        
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(-635.059f, -105.487f, 38.11f), 85.1f);
+
+                        placed = ConvoyVehicles[2].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3363));
+
+                    bool secondaryRequested = secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(-651.45f, -106.915f, 37.663f), 120.754f);
+                        
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                }
+                else if ((Mode == 2))
+                {
+                    primaryModel = new Model(StringTable.GetString(3346));
+
+                     primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(212.449f, -1650f, 29.571f), 320.844f);
+                        
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(209.822f, -1646.26f, 29.571f), 320.664f);
+
+                        placed = ConvoyVehicles[2].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3363));
+
+                    bool secondaryRequested = secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(212.974f, -1636.88f, 29.639f), 320.816f);
+                        
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+                }
+                else if ((Mode == 3))
+                {
+                    primaryModel = new Model(StringTable.GetString(3346));
+
+                    bool requested = primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(1204.731f, -1466.028f, 34.501f), 0.774f);
+                        
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(1200.692f, -1468.316f, 34.482f), 359.584f);
+
+                        placed = ConvoyVehicles[2].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3363));
+
+                    bool secondaryRequested = secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(1196.504f, -1457.84f, 34.631f), 0.417f);
+                        
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                }
+
+
+            }
+            else if (LocationIndex == 2)
+            {
+                if ((Mode == 1))
+                {
+
+                    primaryModel = new Model(StringTable.GetString(3372));
+
+                    bool requested = primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+
+                        ConvoyVehicles[1] = World.CreateVehicle(new Model(StringTable.GetString(3372)), new Vector3(-459.589f, -348.508f, 34.14f), 262.148f);
+
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3391));
+
+                    bool secondaryRequested = secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(-505.8619f, -308.3525f, 73.55586f), 24.39949f);
+
+                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        
+                        ConvoyVehicles[2].Livery = 1;
+                        
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model tertiaryModel;
+
+                    tertiaryModel = new Model(StringTable.GetString(3363));
+
+                    bool tertiaryRequested = tertiaryModel.Request(1000);
+
+                    if (tertiaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(-489.2264f, -344.9359f, 34.34736f), 83.16743f);
+                        
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+                        
+                        tertiaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                }
+                else if ((Mode == 2))
+                {
+
+                    primaryModel = new Model(StringTable.GetString(3372));
+
+                    bool requested = primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(294.345f, -1440.374f, 29.572f), 229.736f);
+
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3391));
+
+                    secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(-450.997f, -298.707f, 78.554f), 82.488f);
+
+                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        
+                        ConvoyVehicles[2].Livery = 1;
+                        
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model tertiaryModel;
+
+                    tertiaryModel = new Model(StringTable.GetString(3363));
+
+                    tertiaryModel.Request(1000);
+
+                    if (tertiaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(299.0941f, -1429.007f, 29.444f), 229.837f);
+                        
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+                        
+                        tertiaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                }
+                else if ((Mode == 3))
+                {
+                    primaryModel = new Model(StringTable.GetString(3372));
+
+                    bool requested = primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+
+                        ConvoyVehicles[1] = World.CreateVehicle(new Model(StringTable.GetString(3372)), new Vector3(296.268f, -583.63f, 42.917f), 341.134f);
+
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3391));
+
+                    secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(351.2878f, -587.7797f, 74.55441f), 252.4304f);
+
+                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        
+                        ConvoyVehicles[2].Livery = 1;
+                        
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model tertiaryModel;
+
+                    tertiaryModel = new Model(StringTable.GetString(3363));
+
+                    tertiaryModel.Request(1000);
+
+                    if (tertiaryModel.IsLoaded)
+                    {
+                        
+                        ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(287.3146f, -588.7659f, 42.93612f), 339.2054f);
+
+                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        
+                        ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
+                        
+                        tertiaryModel.MarkAsNoLongerNeeded();
+                    }
+                }
+
+
+
+            }
+            else if (LocationIndex == 3)
+            {
+                if ((Mode == 1))
+                {
+                    primaryModel = new Model(StringTable.GetString(3391));
+
+                    bool requested = primaryModel.Request(1000);
+
+                    if (primaryModel.IsLoaded)
+                    {
+
+                        ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(-1500.236f, -1051.99f, 5.346f), 176.626f);
+
+                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+
+                        ConvoyVehicles[1].Livery = 1;
+
+                        primaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                    Model secondaryModel;
+
+                    secondaryModel = new Model(StringTable.GetString(3404));
+
+                    secondaryModel.Request(1000);
+
+                    if (secondaryModel.IsLoaded)
+                    {
+                        ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(-1510.799f, -1041.438f, 5.27f), 96.323f);
+                        
+                        ConvoyVehicles[2].PlaceOnGround();
+                        
+                        secondaryModel.MarkAsNoLongerNeeded();
+                    }
+
+                }
+                
+           }
+
+
+        }
+
+        private void BeginRescue(int option)
+        {
+            Tick -= DrawOverlay;
+
+            IsPedsSpawned = false;
+
+            if (LocationIndex == 1)
+            {
+
+                if (Stage == 3)
+                {
+
+                    Model playerModel = new Model(PedHash.Michael);
+
+                    bool loaded = playerModel.Request(500);
+
+                    if (playerModel.IsInCdImage && playerModel.IsValid)
+                    {
+                        while (!playerModel.IsLoaded)
+                        {
+
+                            Script.Wait(0);
+                        }
+
+                        Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, playerModel.Hash);
+
+                        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
+
+                    }
+
+                    playerModel.MarkAsNoLongerNeeded();
+
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 3, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 4, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 10, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 6, 1, 0, 2);
+
+                }
+                else
+                {
+
+                    Model playerModel = new Model(-1692214353);
+
+                    bool loaded = playerModel.Request(500);
+
+                    if (playerModel.IsInCdImage && playerModel.IsValid)
+                    {
+                        while (!playerModel.IsLoaded)
+                        {
+
+                            Script.Wait(0);
+                        }
+
+                        Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, playerModel.Hash);
+
+                        Function.Call(Hash.SET_PED_DEFAULT_COMPONENT_VARIATION, Game.Player.Character.Handle);
+
+                    }
+
+                    playerModel.MarkAsNoLongerNeeded();
+
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 3, 10, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 4, 10, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 10, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 5, 1, 0, 2);
+                    Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 6, 5, 0, 2);
+
+                }
+
+
+            }
+            else if (LocationIndex == 2)
+            {
+
+                if (Stage == 4)
+                {
+
+                    if (Mode == 1)
+                    {
+                        speechPrefix = StringTable.GetString(1373);
+                    }
+                    else if (Mode == 2)
+                    {
+                        speechPrefix = StringTable.GetString(3417);  
+                    }
+                    else if (Mode == 3)
+                    {
+                        speechPrefix = StringTable.GetString(3434);
+                    }
+
+                    IsFailed = true;
+
+                }
+                else if (Stage == 5)
+                {
+                    speechPrefix = StringTable.GetString(3453);
+                    
+                    IsFailed = true;
+                }
+                else if (Stage == 8)
+                {
+                    if (Mode == 1)
+                    {
+                        speechPrefix = StringTable.GetString(3476);
+                    }
+                    else if (Mode == 2)
+                    {
+                         speechPrefix = StringTable.GetString(3509);
+                    }
+                    else if (Mode == 3)
+                    {
+                        speechPrefix = StringTable.GetString(3542);
+                    }
+                }
+
+                Model suitModel = new Model(StringTable.GetString(3575));
+                    bool requested = suitModel.Request(1000);
+
+                    if (suitModel.IsLoaded)
+                    {
+                        Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, suitModel.Hash);
+                        suitModel.MarkAsNoLongerNeeded();
+                    }
+            
+
+            }
+            else if (LocationIndex == 3)
+            {
+
+                if (Mode == 2)
+                {
+
+                    Model vehicleModel = new Model(StringTable.GetString(3404));
+
+                    bool requested = vehicleModel.Request(1000);
+
+                    ConvoyVehicles[0] = World.CreateVehicle(vehicleModel, new Vector3(-1204.341f, -1799.344f, 3.535f), 68.62f);
+
+                    bool placed = ConvoyVehicles[0].PlaceOnGround();
+
+                        ConvoyVehicles[1] = World.CreateVehicle(vehicleModel, new Vector3(-1211.203f, -1793.176f, 3.535f), 94.108f);
+
+                        ConvoyVehicles[1].PlaceOnGround();
+
+                }
+                else if (Mode == 3)
+                {
+                    Model vehicleModel = new Model(StringTable.GetString(3404));
+
+                    bool requested = vehicleModel.Request(1000);
+
+                    ConvoyVehicles[0] = World.CreateVehicle(vehicleModel, new Vector3(-1473.319f, -1390.14f, 2.065f), 111.812f);
+
+                    bool placed = ConvoyVehicles[0].PlaceOnGround();
+
+
+                    Model trailerModel = new Model(StringTable.GetString(3612));
+
+                    bool trailerRequested = trailerModel.Request(1000);
+
+                    ConvoyVehicles[1] = World.CreateVehicle(trailerModel, ConvoyVehicles[0].GetOffsetInWorldCoords(new Vector3(3.0f, 0.0f, 0.0f)), ConvoyVehicles[0].Heading);
+
+                    bool trailerPlaced = ConvoyVehicles[1].PlaceOnGround();
+                }
+            }
+
+            RescueCamera.Destroy();
+            RescueCamera.IsActive = false;
+
+            World.RenderingCamera.Destroy();
+            World.RenderingCamera = null;
+            Game.Player.CanControlCharacter = true;
+
+            Game.Player.Character.IsVisible = true;
+            
+            IsCutsceneActive = false;
+
+            CloseMenu();
+
+            HasPremiumOption = true;
+
+            Game.Player.Character.SetIntoVehicle(ConvoyVehicles[HealthThreshold], VehicleSeat.Driver);
+
+            Notification notification = UI.Notify(StringTable.GetString(3627));
+
+            InitializeOverlay();
+
+        }
+    }
+}

@@ -1,0 +1,451 @@
+using System.Windows.Forms;
+using GTA;
+using GTA.Native;
+using GTA.Math;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        private void OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == SpawnKey)
+            {
+                if (IsMissionActive)
+                {
+                    IsMissionActive = false;
+                    HasPremiumOption = false;
+                    IsCallPending = false;
+                    UI.ShowSubtitle(Resources.StringTable.GetString(1), 5000);
+                    Tick -= OnTick;
+                }
+                else
+                {
+                    IsMissionActive = true;
+                    IsPedsSpawned = true;
+                    IsBlipVisible = true;
+                    HealthThreshold = 1;
+                    UpdateOverlay();
+                    ShowRescueView();
+                    Interval = 1;
+                    Tick += DrawOverlay;
+                }
+            }
+
+            if (e.KeyCode == InteractKey)
+            {
+                if (IsMissionActive)
+                {
+                    if (IsInfoShown)
+                    {
+                        IsInfoShown = false;
+                        Tick -= DrawInfoPanel;
+                    }
+                    else
+                    {
+                        IsInfoShown = true;
+                        CallInfo();
+                    }
+                }
+            }
+
+            if (e.KeyCode == CallKey)
+            {
+                if (IsMissionActive)
+                {
+                    if (!Game.Player.Character.IsInVehicle())
+                    {
+                        if (!IsGuardAlerted)
+                        {
+                            UI.ShowSubtitle(Resources.StringTable.GetString(183), 5000);
+                            if (IsTimerExpired | IsDialogPlaying)
+                            {
+                                if (IsDialogPlaying)
+                                {
+                                    if (guardPed != null && guardPed.Exists())
+                                    {
+                                        guardPed.Task.ClearAllImmediately();
+                                        Script.Wait(5);
+                                        guardPed.Task.GoTo(HealedPed.Position.Around(2.8f));
+                                        Script.Wait(1420);
+                                        guardPed.Task.TurnTo(HealedPed);
+                                    }
+                                }
+                                else
+                                {
+                                    if (CaptorPed != null && CaptorPed.Exists())
+                                    {
+                                        CaptorPed.Task.ClearAllImmediately();
+                                        Script.Wait(5);
+                                        CaptorPed.Task.GoTo(HealedPed.Position.Around(2.8f));
+                                        Script.Wait(1420);
+                                        CaptorPed.Task.TurnTo(HealedPed);
+                                    }
+                                }
+                            }
+                            if (IsInfoShown)
+                            {
+                                IsInfoShown = false;
+                                Tick -= DrawInfoPanel;
+                            }
+                            if (!pedKilled)
+                            {
+                                if (HealedPed.Health == 10)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(347);
+                                    HealthBarWidth = 12;
+                                }
+                                else if (HealedPed.Health == 20)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(347);
+                                    HealthBarWidth = 22;
+                                }
+                                else if (HealedPed.Health == 30)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(374);
+                                    HealthBarWidth = 33;
+                                }
+                                else if (HealedPed.Health == 40)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(374);
+                                    HealthBarWidth = 44;
+                                }
+                                else if (HealedPed.Health == 50)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(374);
+                                    HealthBarWidth = 55;
+                                }
+                                else if (HealedPed.Health == 60)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(374);
+                                    HealthBarWidth = 65;
+                                }
+                                else if (HealedPed.Health == 70)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(391);
+                                    HealthBarWidth = 77;
+                                }
+                                else if (HealedPed.Health == 80)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(404);
+                                    HealthBarWidth = 88;
+                                }
+                                else if (HealedPed.Health == 90)
+                                {
+                                    PlayerName = Resources.StringTable.GetString(404);
+                                    HealthBarWidth = 100;
+                                }
+                            }
+                            else
+                            {
+                                PlayerName = Resources.StringTable.GetString(443);
+                                HealthBarWidth = 0;
+                            }
+                            if (HealedPed.Health < 10)
+                            {
+                                Cash = 0;
+                            }
+                            else
+                            {
+                                Cash = random.Next(50, 75);
+                            }
+                            Game.Player.Character.Position = HealedPed.GetOffsetInWorldCoords(new Vector3(-0.99f, -0.01f, 0));
+                            Script.Wait(5);
+                            Game.Player.Character.Heading = HealedPed.Heading - 90;
+                            Script.Wait(5);
+                            BuildHealthPanel();
+                            Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(452), Resources.StringTable.GetString(499), 6, 14900, true, 6);
+                            Script.Wait(170);
+                            HealedPed.Task.PlayAnimation(Resources.StringTable.GetString(518), Resources.StringTable.GetString(499), 6, 14000, true, 6);
+                            Script.Wait(13000);
+                            Game.Player.Character.Heading -= 15;
+                            HealedPed.Task.PlayAnimation(Resources.StringTable.GetString(518), Resources.StringTable.GetString(565), 6, -1, true, 6);
+                            Interval = 10;
+                            Tick += OnHealingTick;
+                            Script.Wait(900);
+                            Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(452), Resources.StringTable.GetString(565), 6, -1, true, 6);
+                            UI.ShowSubtitle(Resources.StringTable.GetString(602), 5000);
+                            IsGuardAlerted = true;
+                            if (!IsFailed)
+                            {
+                                Script.Wait(3500);
+                                SpawnScenario(3);
+                            }
+                        }
+                        else
+                        {
+                            UI.ShowSubtitle(Resources.StringTable.GetString(766), 5000);
+                        }
+                    }
+                }
+            }
+
+            if (IsGuardAlerted)
+            {
+                if (e.KeyCode == Keys.Space)
+                {
+                    if (IsCutsceneRunning == false)
+                    {
+                        IsCutsceneRunning = true;
+                        Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(845), Resources.StringTable.GetString(892), 6, 900, true, 6f);
+                        Script.Wait(900);
+                        Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(452), Resources.StringTable.GetString(565), 6, -1, true, 6);
+
+                        IsCutsceneRunning = false;
+                    }
+                }
+
+                if (e.KeyCode == Keys.Return)
+                {
+                    if (pedKilled)
+                    {
+                        Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(845), Resources.StringTable.GetString(919), 6, 19500, true, 6);
+                        Script.Wait(19500);
+                    }
+                    else
+                    {
+                        Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(845), Resources.StringTable.GetString(936), 6, 27550, true, 6);
+                        HealedPed.Task.PlayAnimation(Resources.StringTable.GetString(959), Resources.StringTable.GetString(936), 6, 26500, true, 6);
+                        Script.Wait(26500);
+                    }
+                    IsGuardAlerted = false;
+                    Tick -= OnHealingTick;
+                    if (!pedKilled)
+                    {
+                        if (IsFailed)
+                        {
+                            if (LocationIndex != 3)
+                            {
+                                BuildMenu();
+                            }
+                        }
+                        else
+                        {
+                            GTA.UI.ShowSubtitle(Resources.StringTable.GetString(1006), 5000);
+                        }
+                    }
+                    else
+                    {
+                        GTA.UI.ShowSubtitle(Resources.StringTable.GetString(1127), 5000);
+                    }
+                }
+            }
+
+            if (e.KeyCode == ReviveKey)
+            {
+                if (IsMissionActive)
+                {
+                    IsMainMenuOpen = true;
+                    BuildMainMenu();
+                }
+                else
+                {
+                    UI.ShowSubtitle(Resources.StringTable.GetString(1291), 5000);
+                }
+            }
+
+            if (IsPedsSpawned)
+            {
+                if ((e.KeyCode == Keys.Up) | (e.KeyCode == Keys.NumPad8))
+                {
+                    HealthThreshold--;
+                    HealthThreshold = (HealthThreshold < 1) ? 3 : HealthThreshold;
+                    UpdateOverlay();
+                    ShowRescueView();
+                }
+                else if ((e.KeyCode == Keys.Down) | (e.KeyCode == Keys.NumPad2))
+                {
+                    HealthThreshold++;
+                    HealthThreshold = (HealthThreshold > 3) ? 1 : HealthThreshold;
+                    UpdateOverlay();
+                    ShowRescueView();
+                }
+                else if ((e.KeyCode == Keys.Return) | (e.KeyCode == Keys.NumPad5))
+                {
+                    if (IsBlipVisible)
+                    {
+                        IsBlipVisible = false;
+                        IsMenuOpen = true;
+                        LocationIndex = HealthThreshold;
+                        HealthThreshold = 1;
+                        UpdateOverlay();
+                        ShowRescueView();
+
+                    }
+                    else if (IsMenuOpen)
+                    {
+                        IsMenuOpen = false;
+                        IsCutsceneActive = true;
+                        Mode = HealthThreshold;
+                        HealthThreshold = 1;
+                        SpawnVehicles();
+                        Script.Wait(1000);
+                        UpdateOverlay();
+                        ShowRescueView();
+                    }
+                    else if (IsCutsceneActive)
+                    {
+                        IsCutsceneActive = false;
+                        IsPedsSpawned = false;
+                        if (LocationIndex == 1)
+                        {
+                            if (Mode == 1)
+                            {
+                                if (HealthThreshold == 1)
+                                {
+                                    Stage = 1;
+                                    speechPrefix = Resources.StringTable.GetString(1354);
+                                }
+                                else if (HealthThreshold == 2)
+                                {
+                                    Stage = 2;
+                                    speechPrefix = Resources.StringTable.GetString(1373);
+                                }
+                                else if (HealthThreshold == 3)
+                                {
+                                    Stage = 3;
+                                    speechPrefix = Resources.StringTable.GetString(1392);
+                                }
+                            }
+                            else if (Mode == 2)
+                            {
+                                if (HealthThreshold == 1)
+                                {
+                                    Stage = 1;
+                                    speechPrefix = Resources.StringTable.GetString(1427);
+                                }
+                                else if (HealthThreshold == 2)
+                                {
+                                    Stage = 2;
+                                    speechPrefix = Resources.StringTable.GetString(1444);
+                                }
+                                else if (HealthThreshold == 3)
+                                {
+                                    Stage = 3;
+                                    speechPrefix = Resources.StringTable.GetString(1461);
+                                }
+                            }
+                            else if (Mode == 3)
+                            {
+                                if (HealthThreshold == 1)
+                                {
+                                    Stage = 1;
+                                    speechPrefix = Resources.StringTable.GetString(1496);
+                                }
+                                else if (HealthThreshold == 2)
+                                {
+                                    Stage = 2;
+                                    speechPrefix = Resources.StringTable.GetString(1515);
+                                }
+                                else if (HealthThreshold == 3)
+                                {
+                                    Stage = 3;
+                                    speechPrefix = Resources.StringTable.GetString(1534);
+                                }
+                            }
+                        }
+                        else if (LocationIndex == 2)
+                        {
+                            if (HealthThreshold == 1)
+                            {
+                                Stage = 4;
+                            }
+                            else if (HealthThreshold == 2)
+                            {
+                                Stage = 5;
+                            }
+                            else if (HealthThreshold == 3)
+                            {
+                                Stage = 8;
+                            }
+                        }
+                        if (LocationIndex == 3)
+                        {
+                            if (Mode == 1)
+                            {
+                                if (HealthThreshold == 1)
+                                {
+                                    Stage = 6;
+                                    IsFailed = true;
+                                    speechPrefix = Resources.StringTable.GetString(1571);
+                                    Model bib1 = new Model(Resources.StringTable.GetString(1590));
+                                    bool jd = bib1.Request(1000);
+                                    if (bib1.IsLoaded)
+                                    {
+                                        Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, bib1.Hash);
+                                        bib1.MarkAsNoLongerNeeded();
+                                    }
+                                }
+                                else if (HealthThreshold == 2)
+                                {
+                                    Stage = 7;
+                                    speechPrefix = Resources.StringTable.GetString(1617);
+                                    Model bib2 = new Model(Resources.StringTable.GetString(1628));
+                                    bib2.Request(1000);
+                                    if (bib2.IsLoaded)
+                                    {
+                                        Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, bib2.Hash);
+                                        bib2.MarkAsNoLongerNeeded();
+                                    }
+                                }
+                            }
+                            else if (Mode == 2)
+                            {
+                                Stage = 7;
+                                speechPrefix = Resources.StringTable.GetString(1663);
+                                Model bib3 = new Model(Resources.StringTable.GetString(1628));
+                                bib3.Request(1000);
+                                if (bib3.IsLoaded)
+                                {
+                                    Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, bib3.Hash);
+                                    bib3.MarkAsNoLongerNeeded();
+                                }
+                            }
+                            else if (Mode == 3)
+                            {
+                                Stage = 7;
+                                speechPrefix = Resources.StringTable.GetString(1674);
+                                Model bib4 = new Model(Resources.StringTable.GetString(1628));
+                                bib4.Request(1000);
+                                if (bib4.IsLoaded)
+                                {
+                                    Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, bib4.Hash);
+                                    bib4.MarkAsNoLongerNeeded();
+                                }
+                            }
+                        }
+                        BeginRescue(Stage);
+                    }
+                }
+            }
+
+            if (IsSecondaryMissionActive)
+            {
+                if (e.KeyCode == Keys.MButton)
+                {
+                    if (LocationIndex == 1)
+                    {
+                        if (ReviveCount == 3)
+                        {
+                            Model addStimulant1 = new Model(Resources.StringTable.GetString(1685));
+                            addStimulant1.Request(2000);
+                            while (addStimulant1.IsLoaded == false)
+                                Script.Wait(5);
+                            Prop addedStimulant1 = World.CreateProp(addStimulant1, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0, 1f, 0)), true, true);
+                        }
+                    }
+                    else if (LocationIndex == 2)
+                    {
+                        if (ReviveCount == 2)
+                        {
+                            if (IsNotificationShown == false)
+                            {
+                                IsNotificationShown = true;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,292 @@
+using GTA;
+using GTA.Math;
+using GTA.Native;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Resources;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        void BuildHealthPanel()
+        {
+            HealthPanel = new UIContainer(new Point(10, 70), new Size(310, 110), Color.FromArgb(235, 0, 0, 0));
+            HealthPanel.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 30), Color.FromArgb(235, 0, 0, 0)));
+            HealthPanel.Items.Add(new UIText(StringTable.GetString(3805), new Point(155, 4), 0.5f, Color.WhiteSmoke, GTA.Font.Monospace, centered: true));
+            HealthPanel.Items.Add(new UIRectangle(new Point(0, 30), new Size(310, 100), Color.FromArgb(235, 0, 106, 154)));
+            HealthPanel.Items.Add(new UIText(StringTable.GetString(3852) + PlayerName + StringTable.GetString(3869) + Cash + StringTable.GetString(3876), new Point(35, 45), 0.3f, Color.WhiteSmoke, GTA.Font.ChaletLondon, centered: false));
+            HealthPanel.Items.Add(new UIRectangle(new Point(90, 100), new Size(212, 22), Color.FromArgb(255, 255, 255, 255)));
+            HealthPanel.Items.Add(new UIRectangle(new Point(92, 102), new Size(HealthBarWidth, 18), Color.FromArgb(255, 255, 0, 0)));
+            HealthPanel.Items.Add(new UIText(HealedPed.Health + StringTable.GetString(3883), new Point(190, 103), 0.3f, Color.Black, GTA.Font.ChaletLondon, centered: false));
+            HealthPanel.Items.Add(new UIRectangle(new Point(0, 130), new Size(310, 30), Color.FromArgb(235, 0, 0, 0)));
+
+            HealthPanel.Enabled = true;
+        }
+
+        private void OnHealingTick(Object sender, EventArgs e)
+        {
+            if (IsGuardAlerted == true)
+            {
+                HealthPanel.Draw();
+                if (pedKilled == false)
+                {
+                    if (HealTickCounter == 100)
+                    {
+                        HealTickCounter = 0;
+                        HealedPed.Health += 1;
+                        HealthBarWidth += 3;
+                        if (HealedPed.Health > 100)
+                            HealedPed.Health = 100;
+                        if (HealthBarWidth > 208)
+                            HealthBarWidth = 208;
+                        BuildHealthPanel();
+                    }
+                    HealTickCounter++;
+                }
+            }
+        }
+
+        void BuildMainMenu()
+        {
+            CloseMenu();
+            List<IMenuItem> items = new List<IMenuItem>();
+
+            var Mulai_Misi = new MenuButton(HasPremiumOption == false ? StringTable.GetString(3888) : StringTable.GetString(3919), StringTable.GetString(3952));
+            Mulai_Misi.Activated += OnEndMission;
+            items.Add(Mulai_Misi);
+            if (IsCallPending == false)
+            {
+                var Poison = new MenuButton(StringTable.GetString(3997));
+                Poison.Activated += OnStartPursuit;
+                items.Add(Poison);
+            }
+            else
+            {
+                var Cuti = new MenuButton(StringTable.GetString(4028), StringTable.GetString(4055));
+                Cuti.Activated += OnSpawnPursuers;
+                items.Add(Cuti);
+            }
+            var hapus_Korban = new MenuButton(StringTable.GetString(4076), StringTable.GetString(4111));
+            hapus_Korban.Activated += OnSetRoadblock;
+            items.Add(hapus_Korban);
+            if (LocationIndex == 1)
+            {
+                if (IsSecondaryMissionActive == false) {
+                    var Kacamata = new MenuButton(StringTable.GetString(4154));
+                    Kacamata.Activated += OnCleanup;
+                    items.Add(Kacamata);
+                }
+                else {
+                    var Kacamata = new MenuButton(StringTable.GetString(4187));
+                    Kacamata.Activated += OnReleaseRoutes;
+                    items.Add(Kacamata);
+                }
+            }
+            var Hapus_Semua_Anaknya = new MenuButton(StringTable.GetString(4214));
+            Hapus_Semua_Anaknya.Activated += OnChaseStep;
+            items.Add(Hapus_Semua_Anaknya);
+            if (GTA.Game.Player.Character.IsInHeli == true)
+            {
+                var Lampu = new MenuButton(StringTable.GetString(4227));
+                Lampu.Activated += OnClearWanted;
+                items.Add(Lampu);
+            }
+            if (IsWaveComplete == true)
+            {
+                var Idents = new MenuButton(StringTable.GetString(4264));
+                Idents.Activated += OnLineFive;
+                items.Add(Idents);
+            }
+            MainMenu = new GTA.Menu(StringTable.GetString(4307), items.ToArray());
+            MainMenu.Width = 250;
+
+            MainMenu.FooterHeight = 60;
+            MainMenu.HeaderColor = Color.FromArgb(200, 243, 27, 41);
+            MainMenu.FooterColor = Color.FromArgb(200, 243, 27, 41);
+            MainMenu.UnselectedItemColor = Color.FromArgb(120, 191, 201, 206);
+            MainMenu.UnselectedTextColor = Color.Black;
+            MainMenu.SelectedItemColor = Color.FromArgb(243, 27, 41);
+            MainMenu.SelectedTextColor = Color.WhiteSmoke;
+            View.AddMenu(MainMenu);
+            View.MenuTransitions = true;
+        }
+
+        private void OnMainMenuClosed()
+        {
+            ResetScene();
+            IsMainMenuOpen = false;
+            CloseMenu();
+        }
+
+        void CleanUpMission()
+        {
+            IsPedsSpawned = false;
+            CloseMenu();
+            IsSecondaryMissionActive = false;
+            if ((MissionProp != null) && (MissionProp.Exists()))
+            {
+                MissionProp.Delete();
+            }
+            GTA.Game.Player.Character.Weapons.RemoveAll();
+            if (IsNotificationShown == true)
+            {
+                IsNotificationShown = false;
+                if ((HealedPed != null) && (HealedPed.Exists()))
+                {
+                    HealedPed.SetIntoVehicle(GTA.Game.Player.LastVehicle, VehicleSeat.LeftRear);
+                }
+            }
+        }
+
+        private void BuildSecondaryMenu()
+        {
+            CloseMenu();
+
+            var item2 = new List<IMenuItem>();
+            var cari_KORBAN = new MenuButton(StringTable.GetString(4340));
+            cari_KORBAN.Activated += OnStageOne;
+            item2.Add(cari_KORBAN);
+            var cari_CCTV = new MenuButton(StringTable.GetString(1945));
+            cari_CCTV.Activated += OnStageTwo;
+            item2.Add(cari_CCTV);
+            var TILANG = new MenuButton(StringTable.GetString(4353));
+            TILANG.Activated += OnStageThree;
+            item2.Add(TILANG);
+            SecondaryMenu = new GTA.Menu(StringTable.GetString(4364), item2.ToArray());
+            SecondaryMenu.Width = 250;
+
+            SecondaryMenu.FooterHeight = 60;
+            SecondaryMenu.HeaderColor = Color.FromArgb(200, 243, 27, 41);
+            SecondaryMenu.FooterColor = Color.FromArgb(200, 243, 27, 41);
+            SecondaryMenu.UnselectedItemColor = Color.FromArgb(120, 191, 201, 206);
+            SecondaryMenu.UnselectedTextColor = Color.Black;
+            SecondaryMenu.SelectedItemColor = Color.FromArgb(243, 27, 41);
+            SecondaryMenu.SelectedTextColor = Color.WhiteSmoke;
+            View.AddMenu(SecondaryMenu);
+            View.MenuTransitions = true;
+        }
+
+        private void SpawnScenario(int scenario)
+        {
+            View.CloseAllMenus();
+            SecondaryMenu = null;
+
+            if (scenario == 1)
+            {
+                ChooseMessage(0);
+                SpawnBackupVehicle(new Model(vehicleModelName));
+
+                DriverPed2 = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
+                DriverPed2.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
+                DriverPed2.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+                Script.Wait(50);
+                GunmanPed = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
+                GunmanPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
+                GunmanPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+
+                SendBackupToScene(4391, 4440);
+            }
+            else if (scenario == 2)
+            {
+                SpawnBackupVehicle(new Model(StringTable.GetString(3346)));
+
+                DriverPed2 = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Driver);
+                Script.Wait(50);
+                GunmanPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Passenger);
+                AttackerPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.RightRear);
+                BystanderPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.LeftRear);
+
+                SendBackupToScene(4534, 4581);
+            }
+            else if (scenario == 3)
+            {
+                SpawnBackupVehicle(new Model(StringTable.GetString(3372)));
+
+                DriverPed2 = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Driver);
+                Script.Wait(50);
+                GunmanPed = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Passenger);
+
+                SendBackupToScene(4640, 4693);
+                Interval = 10;
+                Tick += OnDriverNearTarget;
+            }
+
+            CloseMenu();
+            IsMissionSpawned = true;
+        }
+
+        private void SpawnBackupVehicle(Model model)
+        {
+            model.Request(1000);
+            if (model.IsInCdImage && model.IsValid)
+            {
+                while (!model.IsLoaded)
+                {
+                    Script.Wait(0);
+                }
+                backupVehicle = World.CreateVehicle(model, Game.Player.Character.Position.Around(120f));
+                backupVehicle.PlaceOnNextStreet();
+                backupVehicle.PlaceOnGround();
+                backupVehicle.SirenActive = true;
+            }
+        }
+
+        private Ped SpawnCrewMember(string modelName, VehicleSeat seat)
+        {
+            Model model = new Model(modelName);
+            model.Request(1000);
+            Ped crewMember = World.CreatePed(model, backupVehicle.Position.Around(1f));
+            crewMember.SetIntoVehicle(backupVehicle, seat);
+            return crewMember;
+        }
+
+        private void SendBackupToScene(int callerLineId, int playerLineId)
+        {
+            if (IsCallPending)
+            {
+                DriveTargetPosition = new Vector3(spawnX2, spawnY2, spawnZ2);
+                if (speechEnabled)
+                {
+                    TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(callerLineId));
+                    TTS_call.Rate = -3;
+                }
+            }
+            else
+            {
+                DriveTargetPosition = Game.Player.Character.Position;
+                if (speechEnabled)
+                {
+                    TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(playerLineId));
+                    TTS_call.Rate = -3;
+                }
+            }
+
+            Script.Wait(100);
+            DriverPed2.Task.DriveTo(backupVehicle, DriveTargetPosition, 12f, 16f, 6);
+        }
+
+        private void OnDriverNearTarget(object sender, EventArgs e)
+        {
+            if (!DriverPed2.IsInVehicle())
+                return;
+            if (DriverPed2.Position.DistanceTo(DriveTargetPosition) >= 15f)
+                return;
+
+            Tick -= OnDriverNearTarget;
+
+            GunmanPed.Task.LeaveVehicle();
+            Script.Wait(150);
+            GunmanPed.Task.GoTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
+
+            DriverPed2.Task.LeaveVehicle();
+            Script.Wait(150);
+            DriverPed2.Task.GoTo(Game.Player.Character.Position.Around(2f));
+            Script.Wait(5);
+
+            Interval = 10;
+            Tick += UpdateBoardingSequence;
+        }
+    }
+}

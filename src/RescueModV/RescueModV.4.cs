@@ -1,0 +1,299 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using GTA;
+using GTA.Native;
+using GTA.Math;
+using System.Speech;
+using System.Speech.Synthesis;
+using Localization;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        void ResetScene()
+        {
+            CloseMenu();
+            IsCallPending = false;
+            HasPremiumOption = true;
+            cleanupDone = false;
+            IsCallActive = false;
+            IsInfoShown = false;
+            IsMissionSpawned = false;
+            HasPendingWait = false;
+            IsAlarmOn = false;
+            Tick -= DrawInfoPanel;
+            Tick -= UpdateApproach;
+            Tick -= UpdateStandby;
+            Tick -= UpdateDriverEscape;
+            Tick -= OnTick4;
+            Tick -= RunRescueSequence;
+            Tick -= OnTick5;
+            Tick -= OnScenarioTick;
+            Tick -= OnTickAlternateScene;
+            Tick -= OnTickVehicleScene;
+            Tick -= OnTickRescueScene;
+            Tick -= OnTick3;
+            {
+                if (speechEnabled)
+                {
+                    TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10570));
+                    TTS_call.Rate = -3;
+                }
+                if (HealedPed != null && HealedPed.Exists())
+                {
+                    HealedPed.MarkAsNoLongerNeeded();
+                }
+                if (targetBlip != null && targetBlip.Exists())
+                {
+                    targetBlip.Remove();
+                }
+                if (HelicopterVehicle != null && HelicopterVehicle.Exists())
+                {
+                    HelicopterVehicle.MarkAsNoLongerNeeded();
+                }
+                if (IsTimerExpired | IsDialogPlaying)
+                {
+                    if (IsTimerExpired)
+                    {
+                        if (DriverPed != null && DriverPed.Exists())
+                        {
+                            DriverPed.Task.ClearAllImmediately();
+                            DriverPed.Task.GoTo(ExtraVehicle);
+                            Wait(1000);
+                            DriverPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.LeftRear);
+                        }
+                        if (GuardPed != null && GuardPed.Exists())
+                        {
+                            GuardPed.Task.ClearAllImmediately();
+                            GuardPed.Task.GoTo(ExtraVehicle);
+                            Wait(1000);
+                            GuardPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.RightRear);
+                        }
+                        if (HostagePed != null && HostagePed.Exists())
+                        {
+                            HostagePed.Task.ClearAllImmediately();
+                            HostagePed.Task.GoTo(ExtraVehicle);
+                            Wait(1000);
+                            HostagePed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.Passenger);
+                        }
+                        if (CaptorPed != null && CaptorPed.Exists())
+                        {
+                            CaptorPed.Task.ClearAllImmediately();
+                            CaptorPed.Task.GoTo(ExtraVehicle);
+                            Wait(1000);
+                            CaptorPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.Driver);
+                            Wait(1000);
+                            CaptorPed.Task.DriveTo(ExtraVehicle, Game.Player.Character.Position.Around(550.0f), 10f, 25f, 1);
+                        }
+                    }
+                    if (IsDialogPlaying)
+                    {
+                        if (ArmedPedA != null && ArmedPedA.Exists())
+                        {
+                            ArmedPedA.Task.ClearAllImmediately();
+                            ArmedPedA.Task.GoTo(PoliceVehicle);
+                            Wait(1000);
+                            ArmedPedA.Task.EnterVehicle(PoliceVehicle, VehicleSeat.Passenger);
+                        }
+                        if (guardPed != null && guardPed.Exists())
+                        {
+                            guardPed.Task.ClearAllImmediately();
+                            guardPed.Task.GoTo(PoliceVehicle);
+                            Wait(1000);
+                            guardPed.Task.EnterVehicle(PoliceVehicle, VehicleSeat.Driver);
+                            Wait(500);
+                            PoliceVehicle.SirenActive = false;
+                            Wait(1000);
+                            guardPed.Task.DriveTo(PoliceVehicle, Game.Player.Character.Position.Around(550.0f), 10f, 25f, 1);
+                        }
+                    }
+                }
+            }
+        }
+
+        public void CallInfo()
+        {
+            CloseMenu();
+            IsInfoShown = true;
+            HudContainer = new UIContainer(new Point(10, 70), new Size(310, 170), System.Drawing.Color.FromArgb(110, 255, 255, 255));
+            if (LocationIndex == 1 | LocationIndex == 2)
+            {
+                HudContainer.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 30), System.Drawing.Color.FromArgb(135, 243, 27, 41)));
+                HudContainer.Items.Add(new UIText(TitleText, new Point(110, 4), 0.5f, System.Drawing.Color.WhiteSmoke, GTA.Font.HouseScript, true));
+            }
+            else
+            {
+                HudContainer.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 30), System.Drawing.Color.FromArgb(235, 220, 206, 9)));
+                HudContainer.Items.Add(new UIText(TitleText, new Point(110, 4), 0.5f, System.Drawing.Color.OrangeRed, GTA.Font.HouseScript, true));
+            }
+            HudContainer.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 170), System.Drawing.Color.FromArgb(120, 255, 255, 255)));
+            HudContainer.Items.Add(new UIText(StringTable.GetString(10607) + speechPrefix + StringTable.GetString(10638) + locationName + StringTable.GetString(10661) + ReasonText + StringTable.GetString(10716),
+                new Point(2, 45), 0.4f, System.Drawing.Color.Black, GTA.Font.ChaletLondon, false));
+
+            HudContainer.Enabled = true;
+            GTA.UI.ShowSubtitle(StringTable.GetString(10719), 3000);
+            Interval = 10;
+            Tick += DrawInfoPanel;
+        }
+
+        private void DrawInfoPanel(object sender, EventArgs e)
+        {
+            HudContainer.Draw();
+        }
+
+        void SpawnScenario()
+        {
+            if (LocationIndex == 1 | LocationIndex == 2)
+            {
+                int i = random.Next(4);
+                while (i == CallCounter)
+                {
+                    i = random.Next(4);
+                }
+                if (i != CallCounter)
+                {
+                    CallCounter = i;
+                    switch (i)
+                    {
+                        case 0:
+                            ChooseRandomSpawn();
+                            break;
+                        case 1:
+                            ChooseRandomSpawnPoint();
+                            break;
+                        case 2:
+                            PickRandomSpawnPoint();
+                            break;
+                        case 3:
+                            PickSpawnLocation();
+                            break;
+                        default:
+                            break;
+                    }
+                }
+            }
+            else
+            {
+                ChooseTargetPoint();
+            }
+            targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
+            targetBlip.Color = BlipColor.Blue;
+            targetBlip.Sprite = BlipSprite.Hospital;
+            targetBlip.IsFlashing = true;
+            targetBlip.ShowRoute = true;
+            HealedPed = World.CreateRandomPed(new Vector3(spawnX, spawnY, spawnZ));
+            HealedPed.Heading = pedHeading;
+            if (HealedPed != null && HealedPed.Exists())
+            {
+                Wait(50);
+                HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6.0f, -1, true, 6.0f);
+                HealedPed.AlwaysKeepTask = true;
+                Wait(3);
+                HealedPed.Position = new Vector3(HealedPed.Position.X, HealedPed.Position.Y, HealedPed.Position.Z - 2);
+                Wait(5);
+                HealedPed.FreezePosition = true;
+                var i = random.Next(10);
+                if (i < 5)
+                {
+                    pedKilled = true;
+                    HealedPed.Health = 0;
+                }
+                else
+                {
+                    pedKilled = false;
+                    HealedPed.Health = 10;
+                }
+            }
+            if (LocationIndex != 3)
+            {
+                var chance = random.Next(10);
+                if (chance < 5)
+                {
+                    if (LocationIndex == 2)
+                    {
+                        IsTimerExpired = true;
+                        Model vehicleModel = new Model(StringTable.GetString(3346));
+                        vehicleModel.Request(1000);
+                        if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
+                        {
+                            while (!vehicleModel.IsLoaded) Script.Wait(0);
+                            ExtraVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+                            ExtraVehicle.PlaceOnGround();
+                            ExtraVehicle.SirenActive = true;
+                            ExtraVehicle.LeftIndicatorLightOn = true;
+                            ExtraVehicle.RightIndicatorLightOn = true;
+                        }
+                        ReasonText = StringTable.GetString(10792);
+                        Model pedModel = new Model(PedHash.Fireman01SMY);
+                        pedModel.Request(1000);
+                        if (pedModel.IsInCdImage && pedModel.IsValid)
+                        {
+                            while (!pedModel.IsLoaded) Script.Wait(0);
+                            CaptorPed = World.CreatePed(pedModel.Hash, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
+                            Script.Wait(1050);
+                            CaptorPed.Heading = HealedPed.Heading + 90;
+                            Script.Wait(50);
+                            HostagePed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.2f));
+                            HostagePed.Task.TurnTo(HealedPed);
+                            GuardPed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.6f));
+                            GuardPed.Task.TurnTo(HealedPed);
+                            DriverPed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(2.0f));
+                            DriverPed.Task.TurnTo(HealedPed);
+                        }
+                    }
+                    else
+                    {
+                        ChooseMessage(0);
+                        IsDialogPlaying = true;
+                        Model vehicleModel = new Model(vehicleModelName);
+                        vehicleModel.Request(1000);
+                        if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
+                        {
+                            while (!vehicleModel.IsLoaded) Script.Wait(0);
+                            PoliceVehicle = World.CreateVehicle((Model)vehicleModel.Hash, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+                            PoliceVehicle.PlaceOnGround();
+                            PoliceVehicle.SirenActive = true;
+                            PoliceVehicle.LeftIndicatorLightOn = true;
+                            PoliceVehicle.RightIndicatorLightOn = true;
+                        }
+                        ReasonText = StringTable.GetString(10815);
+                        Model pedModel = new Model(PedHash.Cop01SMY);
+                        pedModel.Request(1000);
+                        if (pedModel.IsInCdImage && pedModel.IsValid)
+                        {
+                            while (!pedModel.IsLoaded) Script.Wait(0);
+                            guardPed = World.CreatePed(pedModel.Hash, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
+                            Script.Wait(1050);
+                            guardPed.Heading = HealedPed.Heading + 90;
+                            Script.Wait(50);
+                            Weapon Weapon1 = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                            ArmedPedA = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.2f));
+                            Script.Wait(1050);
+                            ArmedPedA.Task.GoTo(ArmedPedA.Position.Around(0.1f));
+                            Script.Wait(20);
+                            ArmedPedA.Task.TurnTo(HealedPed);
+                            Script.Wait(100);
+                            Weapon Weapon2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                        }
+                    }
+                }
+                else
+                {
+                    ReasonText = StringTable.GetString(10838);
+                }
+            }
+            TitleText = StringTable.GetString(10879);
+            if (speechEnabled)
+            {
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName + StringTable.GetString(10960) + ReasonText);
+                TTS_call.Rate = -3;
+            }
+            CallInfo();
+            Tick += UpdateApproach;
+            Interval = 10;
+        }
+    }
+}

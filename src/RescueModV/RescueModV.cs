@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GTA;
+using GTA.Math;
+using GTA.Native;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        private void CloseMenu()
+        {
+            base.View.CloseAllMenus();
+            MainMenu = null;
+        }
+
+        private void InitializeOverlay()
+        {
+            var screenWidth = (int)(Game.ScreenResolution.Width / 1.62f);
+            var screenHeight = (int)(Game.ScreenResolution.Height / 1.57f);
+
+            TopContainer = new UIContainer(new Point(screenWidth, screenHeight), new Size(5, 5), Color.FromArgb(10, 255, 255, 255));
+            TopContainer.Items.Add(new UIRectangle(new Point(0, 0), new Size(0, 0), Color.FromArgb(2, 243, 27, 41)));
+            TopContainer.Items.Add(new UIText("A rescue unit has been dispatched.", new Point(0, 0), 0.48f, Color.WhiteSmoke, GTA.Font.ChaletComprimeCologne, true));
+            TopContainer.Enabled = true;
+            Interval = 10;
+            Tick += new EventHandler(OnTick);
+        }
+
+        private void OnTick(object sender, EventArgs e)
+        {
+            TopContainer.Draw();
+            if (HasPremiumOption && !IsCallPending)
+            {
+                int num = random.Next(2000);
+                if (num < 6)
+                {
+                    CloseMenu();
+                    RunRescueLoop();
+                }
+            }
+        }
+
+        private void ShowRescueView()
+        {
+            Game.FadeScreenOut(200);
+            Script.Wait(2000);
+            if (IsCutsceneActive)
+            {
+                Game.Player.Character.IsVisible = false;
+                Game.Player.CanControlCharacter = false;
+                RescueCamera = World.CreateCamera(ConvoyVehicles[HealthThreshold].GetOffsetInWorldCoords(new Vector3(0f, 11f, 1f)), ConvoyVehicles[HealthThreshold].Rotation, 30f);
+                RescueCamera.PointAt(ConvoyVehicles[HealthThreshold]);
+                RescueCamera.IsActive = true;
+                World.RenderingCamera = RescueCamera;
+            }
+            else
+            {
+                Game.Player.Character.Position = new Vector3(SpawnRadius, SearchRadius, MoveSpeed);
+                Game.Player.Character.Heading = pedHeading;
+                Game.Player.Character.IsVisible = false;
+                Game.Player.CanControlCharacter = false;
+                RescueCamera = World.CreateCamera(Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, -15f, 1f)), Game.Player.Character.Rotation, 30f);
+                RescueCamera.IsActive = true;
+                World.RenderingCamera = RescueCamera;
+            }
+            Game.FadeScreenIn(2000);
+            Script.Wait(2000);
+        }
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using GTA;
+using GTA.Math;
+using GTA.Native;
+using System.Speech.Synthesis;
+
+namespace RescueModV
+{
+    public partial class RescueModV : Script
+    {
+        private void StartRandomScenario() //CollisionModus
+        {
+            {
+                var Number = random.Next(4);
+
+                while (Number == CallCounter)
+                    Number = random.Next(4);
+                if (Number != CallCounter)
+                {
+                    CallCounter = Number;
+                    switch (Number)
+                    {
+                        case 0:
+                            {
+                                ChooseRandomSpawn();
+                                break;
+                            }
+                        case 1:
+                            {
+                                ChooseRandomSpawnPoint();
+                                break;
+                            }
+                        case 2:
+                            {
+                                PickRandomSpawnPoint();
+                                break;
+                            }
+                        case 3:
+                            {
+                                PickSpawnLocation();
+                                break;
+                            }
+                    }
+                }
+
+                ChooseMessage(4);
+                var vehicleModel = new Model(vehicleModelName);
+                vehicleModel.Request(1000);
+
+                if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
+                {
+                    while (!vehicleModel.IsLoaded) Wait(0);
+                    HelicopterVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2));
+                    HelicopterVehicle.PlaceOnGround();
+                    HelicopterVehicle.Heading = spawnHeading;
+                }
+
+                targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
+                targetBlip.Color = BlipColor.Red;
+                targetBlip.ShowRoute = true;
+                targetBlip.Sprite = BlipSprite.PersonalVehicleCar;
+                targetBlip.IsFlashing = true;
+
+                TitleText = Resources.StringTable.GetString(0x2C99);
+                ReasonText = Resources.StringTable.GetString(0x2C5D);
+                if (speechEnabled)
+                {
+                    TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(0x2A9C) + TitleText + Resources.StringTable.GetString(0x2AB9) + locationName);
+                    TTS_call.Rate = -3;
+                }
+                CallInfo();
+                Tick += OnScenarioTick;
+                Interval = 10;
+
+            }
+        }
+
+        void OnScenarioTick(object sender, EventArgs e)
+        {
+
+            if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 30.0f)
+            {
+                if (!IsCallActive)
+                {
+                    IsCallActive = true;
+                    Vector3 Camera1 = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
+                    Function.Call(Hash.ADD_EXPLOSION, Camera1.X, Camera1.Y, Camera1.Z, 23, 30, false, false, false);
+                    Function.Call(Hash.START_SCRIPT_FIRE, Camera1.X, Camera1.Y, Camera1.Z, 3500, true);
+                    Vector3 Camera2 = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.6f, -0.1f));
+                    Function.Call(Hash.ADD_EXPLOSION, Camera2.X, Camera2.Y, Camera2.Z, 23, 30, false, false, false);
+                    Function.Call(Hash.START_SCRIPT_FIRE, Camera2.X, Camera2.Y, Camera2.Z, 3500, true);
+                }
+            }
+
+            if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13.0f)
+            {
+                if (!cleanupDone)
+                {
+                    cleanupDone = true;
+                    Tick -= OnScenarioTick;
+                    targetBlip.Remove();
+                    if (speechEnabled)
+                    {
+                        TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(0x2B26));
+                        TTS_call.Rate = -3;
+                    }
+                }
+
+            }
+        }
+
+        private void StartSecondScenario()
+        {
+            ApplyRandomPreset();
+            targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
+            targetBlip.Color = BlipColor.Red;
+            targetBlip.ShowRoute = true;
+            targetBlip.Sprite = BlipSprite.Waypoint;
+            targetBlip.IsFlashing = true;
+
+            TitleText = Resources.StringTable.GetString(0x2CB2);
+            ReasonText = Resources.StringTable.GetString(0x2CC7);
+            if (speechEnabled)
+            {
+                TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(0x2A9C) + TitleText + Resources.StringTable.GetString(0x2AB9) + locationName);
+                TTS_call.Rate = -3;
+            }
+            CallInfo();
+            Tick += OnTick5;
+            Interval = 10;
+            IsDialogPlaying = true;
+
+            var July = Resources.StringTable.GetString(0x2CE6);
+            var ModelName2 = new Model(July);
+            bool loaded = ModelName2.Request(1000);
+            PoliceVehicle = World.CreateVehicle(ModelName2, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+            PoliceVehicle.PlaceOnGround();
+            PoliceVehicle.SirenActive = true;
+            
+            var August = Resources.StringTable.GetString(0x2CF5);
+            var Driver1 = new Model(August);
+            bool test = Driver1.Request(1000);
+            guardPed = World.CreatePed(Driver1, PoliceVehicle.Position.Around(0.6f));
+            Wait(1050);
+            guardPed.Task.GoTo(PoliceVehicle.Position.Around(0.3f));
+            guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+        }
+    }
+}
