@@ -8,7 +8,6 @@ using System.Drawing;
 using GTA;
 using GTA.Native;
 using GTA.Math;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using Resources;
 

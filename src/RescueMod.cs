@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Speech.Synthesis;
 using System.Media;
 using Resources;
+using Menu = GTA.Menu;
 
 namespace RescueModV
 {

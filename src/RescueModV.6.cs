@@ -1,7 +1,7 @@
 using GTA;
 using GTA.Math;
 using GTA.Native;
-using Localization;
+using Resources;
 using System;
 using System.Collections.Generic;
 using System.Speech.Synthesis;

@@ -4,7 +4,6 @@ using GTA.Native;
 using GTA.Math;
 using System;
 using System.Drawing;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using System.Text;
 using Resources;

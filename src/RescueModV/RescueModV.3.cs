@@ -6,7 +6,7 @@ using System.Media;
 using System.Speech.Synthesis;
 using System.Drawing.Drawing2D;
 using GTA.Math;
-using Localization;
+using Resources;
 
 namespace RescueModV
 {

@@ -7,7 +7,7 @@ using GTA.Native;
 using GTA.Math;
 using System.Speech;
 using System.Speech.Synthesis;
-using Localization;
+using Resources;
 
 namespace RescueModV
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using GTA;
 using GTA.Native;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 
 namespace RescueModV

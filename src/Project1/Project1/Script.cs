@@ -3,7 +3,6 @@ using GTA.Native;
 using GTA.Math;
 using System.Windows.Forms;
 using System.Media;
-using System.Speech.Recognition;
 
 namespace RescueModV
 {

@@ -5,7 +5,6 @@ using System;
 using System.Text;
 using System.Threading.Tasks;
 using System.Media;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using Resources;
 

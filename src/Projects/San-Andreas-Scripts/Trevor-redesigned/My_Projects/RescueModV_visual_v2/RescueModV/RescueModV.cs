@@ -30,7 +30,7 @@ namespace RescueModV
                         spawnY2 = 315.929f;
                         spawnZ2 = 103.3515f;
                         spawnHeading = 76.03528f;
-                        locationName = Localization.StringTable.GetString(6875);
+                        locationName = Resources.StringTable.GetString(6875);
                         spawnX = 378.016f;
                         spawnY = 326.9629f;
                         spawnZ = 103.5664f;
@@ -41,7 +41,7 @@ namespace RescueModV
                         spawnY2 = 315.9295f;
                         spawnZ2 = 103.3509f;
                         spawnHeading = 76.03872f;
-                        locationName = Localization.StringTable.GetString(6875);
+                        locationName = Resources.StringTable.GetString(6875);
                         spawnX = 375.9302f;
                         spawnY = 333.2624f;
                         spawnZ = 103.5664f;
@@ -52,7 +52,7 @@ namespace RescueModV
                         spawnY2 = -329.0916f;
                         spawnZ2 = 69.09f;
                         spawnHeading = 282.9279f;
-                        locationName = Localization.StringTable.GetString(8535);
+                        locationName = Resources.StringTable.GetString(8535);
                         spawnX = 1162.442f;
                         spawnY = -323.6196f;
                         spawnZ = 69.20512f;
@@ -63,7 +63,7 @@ namespace RescueModV
                         spawnY2 = -329.0906f;
                         spawnZ2 = 69.0894f;
                         spawnHeading = 282.9185f;
-                        locationName = Localization.StringTable.GetString(8535);
+                        locationName = Resources.StringTable.GetString(8535);
                         spawnX = 1160.953f;
                         spawnY = -315.0478f;
                         spawnZ = 69.20514f;
@@ -74,7 +74,7 @@ namespace RescueModV
                         spawnY2 = -383.558f;
                         spawnZ2 = 40.78363f;
                         spawnHeading = 46.4093f;
-                        locationName = Localization.StringTable.GetString(9452);
+                        locationName = Resources.StringTable.GetString(9452);
                         spawnX = -1488.202f;
                         spawnY = -382.0289f;
                         spawnZ = 40.16343f;
@@ -85,7 +85,7 @@ namespace RescueModV
                         spawnY2 = -383.5574f;
                         spawnZ2 = 40.78233f;
                         spawnHeading = 46.41069f;
-                        locationName = Localization.StringTable.GetString(9452);
+                        locationName = Resources.StringTable.GetString(9452);
                         spawnX = -1482.175f;
                         spawnY = -377.2411f;
                         spawnZ = 40.16343f;
@@ -96,7 +96,7 @@ namespace RescueModV
                         spawnY2 = -896.9248f;
                         spawnZ2 = 12.20134f;
                         spawnHeading = 304.8123f;
-                        locationName = Localization.StringTable.GetString(7443);
+                        locationName = Resources.StringTable.GetString(7443);
                         spawnX = -1225.096f;
                         spawnY = -906.0542f;
                         spawnZ = 12.32636f;
@@ -107,7 +107,7 @@ namespace RescueModV
                         spawnY2 = -226.3244f;
                         spawnZ2 = 49.14529f;
                         spawnHeading = 319.0119f;
-                        locationName = Localization.StringTable.GetString(7350);
+                        locationName = Resources.StringTable.GetString(7350);
                         spawnX = -1453.707f;
                         spawnY = -236.3055f;
                         spawnZ = 49.80419f;
@@ -118,7 +118,7 @@ namespace RescueModV
                         spawnY2 = -226.3247f;
                         spawnZ2 = 49.14479f;
                         spawnHeading = 319.011f;
-                        locationName = Localization.StringTable.GetString(7350);
+                        locationName = Resources.StringTable.GetString(7350);
                         spawnX = -1447.832f;
                         spawnY = -242.1765f;
                         spawnZ = 49.8204f;
@@ -129,7 +129,7 @@ namespace RescueModV
                         spawnY2 = -158.5013f;
                         spawnZ2 = 37.00592f;
                         spawnHeading = 29.20512f;
-                        locationName = Localization.StringTable.GetString(8479);
+                        locationName = Resources.StringTable.GetString(8479);
                         spawnX = -712.1498f;
                         spawnY = -155.7396f;
                         spawnZ = 37.41513f;
@@ -140,7 +140,7 @@ namespace RescueModV
                         spawnY2 = -306.1312f;
                         spawnZ2 = 38.85489f;
                         spawnHeading = 160.7769f;
-                        locationName = Localization.StringTable.GetString(6993);
+                        locationName = Resources.StringTable.GetString(6993);
                         spawnX = -160.1353f;
                         spawnY = -302.6669f;
                         spawnZ = 39.73328f;
@@ -151,7 +151,7 @@ namespace RescueModV
                         spawnY2 = -199.128f;
                         spawnZ2 = 54.4558f;
                         spawnHeading = 251.3658f;
-                        locationName = Localization.StringTable.GetString(7195);
+                        locationName = Resources.StringTable.GetString(7195);
                         spawnX = 124.0122f;
                         spawnY = -219.4799f;
                         spawnZ = 54.55783f;
@@ -162,7 +162,7 @@ namespace RescueModV
                         spawnY2 = -194.4481f;
                         spawnZ2 = 37.48728f;
                         spawnHeading = 30.00792f;
-                        locationName = Localization.StringTable.GetString(8352);
+                        locationName = Resources.StringTable.GetString(8352);
                         spawnX = -820.0702f;
                         spawnY = -186.4866f;
                         spawnZ = 37.56894f;
@@ -188,7 +188,7 @@ namespace RescueModV
                         spawnY2 = -924.9471f;
                         spawnZ2 = 19.08156f;
                         spawnHeading = 2.269395f;
-                        locationName = Localization.StringTable.GetString(8970);
+                        locationName = Resources.StringTable.GetString(8970);
                         spawnX = -708.4789f;
                         spawnY = -914.1537f;
                         spawnZ = 19.21559f;
@@ -199,7 +199,7 @@ namespace RescueModV
                         spawnY2 = -924.9465f;
                         spawnZ2 = 19.08075f;
                         spawnHeading = 2.269389f;
-                        locationName = Localization.StringTable.GetString(8970);
+                        locationName = Resources.StringTable.GetString(8970);
                         spawnX = -708.3615f;
                         spawnY = -905.6741f;
                         spawnZ = 19.21559f;
@@ -210,7 +210,7 @@ namespace RescueModV
                         spawnY2 = -1356.768f;
                         spawnZ2 = 29.28433f;
                         spawnHeading = 89.74619f;
-                        locationName = Localization.StringTable.GetString(7774);
+                        locationName = Resources.StringTable.GetString(7774);
                         spawnX = 29.59006f;
                         spawnY = -1344.953f;
                         spawnZ = 29.49702f;
@@ -221,7 +221,7 @@ namespace RescueModV
                         spawnY2 = -1356.767f;
                         spawnZ2 = 29.28403f;
                         spawnHeading = 89.74911f;
-                        locationName = Localization.StringTable.GetString(7774);
+                        locationName = Resources.StringTable.GetString(7774);
                         spawnX = 26.06724f;
                         spawnY = -1339.892f;
                         spawnZ = 29.49702f;
@@ -232,7 +232,7 @@ namespace RescueModV
                         spawnY2 = -1760.234f;
                         spawnZ2 = 29.11741f;
                         spawnHeading = 230.2871f;
-                        locationName = Localization.StringTable.GetString(7830);
+                        locationName = Resources.StringTable.GetString(7830);
                         spawnX = -49.73889f;
                         spawnY = -1756.231f;
                         spawnZ = 29.42101f;
@@ -243,7 +243,7 @@ namespace RescueModV
                         spawnY2 = -1760.233f;
                         spawnZ2 = 29.11661f;
                         spawnHeading = 230.2895f;
-                        locationName = Localization.StringTable.GetString(7830);
+                        locationName = Resources.StringTable.GetString(7830);
                         spawnX = -43.23647f;
                         spawnY = -1750.616f;
                         spawnZ = 29.42102f;
@@ -254,7 +254,7 @@ namespace RescueModV
                         spawnY2 = -1718.975f;
                         spawnZ2 = 29.14277f;
                         spawnHeading = 50.9265f;
-                        locationName = Localization.StringTable.GetString(7878);
+                        locationName = Resources.StringTable.GetString(7878);
                         spawnX = 134.7803f;
                         spawnY = -1710.655f;
                         spawnZ = 29.29162f;
@@ -265,7 +265,7 @@ namespace RescueModV
                         spawnY2 = -1389.548f;
                         spawnZ2 = 29.31675f;
                         spawnHeading = 179.2828f;
-                        locationName = Localization.StringTable.GetString(7774);
+                        locationName = Resources.StringTable.GetString(7774);
                         spawnX = 79.36042f;
                         spawnY = -1390.721f;
                         spawnZ = 29.37615f;
@@ -276,7 +276,7 @@ namespace RescueModV
                         spawnY2 = -808.0588f;
                         spawnZ2 = 29.24006f;
                         spawnHeading = 359.8836f;
-                        locationName = Localization.StringTable.GetString(9302);
+                        locationName = Resources.StringTable.GetString(9302);
                         spawnX = 422.3245f;
                         spawnY = -808.538f;
                         spawnZ = 29.49115f;
@@ -287,7 +287,7 @@ namespace RescueModV
                         spawnY2 = -1083.228f;
                         spawnZ2 = 11.12043f;
                         spawnHeading = 118.0571f;
-                        locationName = Localization.StringTable.GetString(8833);
+                        locationName = Resources.StringTable.GetString(8833);
                         spawnX = -818.4777f;
                         spawnY = -1075.919f;
                         spawnZ = 11.32811f;
@@ -298,7 +298,7 @@ namespace RescueModV
                         spawnY2 = -1083.229f;
                         spawnZ2 = 11.12029f;
                         spawnHeading = 118.0527f;
-                        locationName = Localization.StringTable.GetString(8833);
+                        locationName = Resources.StringTable.GetString(8833);
                         spawnX = -827.9827f;
                         spawnY = -1075.86f;
                         spawnZ = 11.32811f;
@@ -309,7 +309,7 @@ namespace RescueModV
                         spawnY2 = -1119.059f;
                         spawnZ2 = 6.517102f;
                         spawnHeading = 359.2021f;
-                        locationName = Localization.StringTable.GetString(7538);
+                        locationName = Resources.StringTable.GetString(7538);
                         spawnX = -1285.85f;
                         spawnY = -1117.477f;
                         spawnZ = 6.990112f;
