@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using GTA;
 using GTA.Native;
 using System.Windows.Forms;
@@ -15,6 +16,56 @@ namespace RescueModV
             ((UIRectangle)HudContainer).Draw();
 
             Function.Call(Hash.HIDE_HUD_AND_RADAR_THIS_FRAME);
+        }
+
+        // The selection screen of the current step (department, station, unit) with the option at
+        // HealthThreshold marked, and the place ShowRescueView shows for it.
+        private void UpdateOverlay()
+        {
+            string step;
+            string[] options;
+            if (IsBlipVisible)
+            {
+                step = "Choose your department";
+                options = new[] { "Fire Department", "Paramedics", "Coast Guard / Lifeguard" };
+            }
+            else if (IsMenuOpen)
+            {
+                step = "Choose your station";
+                options = LocationIndex == 1 ? new[] { "Rockford Hills", "Davis", "El Burro Heights" }
+                    : LocationIndex == 2 ? new[] { "Mount Zonah", "Central Los Santos", "Pillbox Hill" }
+                    : new[] { "Del Perro Beach", "La Puerta Beach", "Vespucci Beach" };
+            }
+            else
+            {
+                step = "Choose your unit";
+                options = LocationIndex == 1 ? new[] { "Fire engine", "Fire engine", "Chief's car" }
+                    : LocationIndex == 2 ? new[] { "Ambulance", "Air ambulance", "Supervisor's car" }
+                    : Mode == 1 ? new[] { "Coast guard helicopter", "Lifeguard" } : new[] { "Lifeguard" };
+            }
+            HealthThreshold = (HealthThreshold - 1) % options.Length + 1;
+
+            HudContainer = new UIContainer(new Point(10, 70), new Size(310, 40 + 25 * options.Length), Color.FromArgb(235, 0, 0, 0));
+            HudContainer.Items.Add(new UIText(step, new Point(155, 4), 0.5f, Color.WhiteSmoke, GTA.Font.HouseScript, true));
+            for (int i = 0; i < options.Length; i++)
+            {
+                HudContainer.Items.Add(new UIText((i + 1 == HealthThreshold ? "> " : "") + options[i], new Point(20, 40 + 25 * i), 0.4f, Color.WhiteSmoke, GTA.Font.ChaletLondon, false));
+            }
+            HudContainer.Enabled = true;
+
+            // Each station's first unit as SpawnVehicles parks it: x, y, z, heading.
+            float[,,] stations =
+            {
+                { { -637.805f, -113.112f, 38.069f, 81.902f }, { 212.449f, -1650f, 29.571f, 320.844f }, { 1204.731f, -1466.028f, 34.501f, 0.774f } },
+                { { -459.589f, -348.508f, 34.14f, 262.148f }, { 294.345f, -1440.374f, 29.572f, 229.736f }, { 296.268f, -583.63f, 42.917f, 341.134f } },
+                { { -1500.236f, -1051.99f, 5.346f, 176.626f }, { -1204.341f, -1799.344f, 3.535f, 68.62f }, { -1473.319f, -1390.14f, 2.065f, 111.812f } },
+            };
+            int department = IsBlipVisible ? HealthThreshold : LocationIndex;
+            int station = IsBlipVisible ? 1 : IsMenuOpen ? HealthThreshold : Mode;
+            SpawnRadius = stations[department - 1, station - 1, 0];
+            SearchRadius = stations[department - 1, station - 1, 1];
+            MoveSpeed = stations[department - 1, station - 1, 2];
+            pedHeading = stations[department - 1, station - 1, 3];
         }
 
         private void SpawnVehicles()
