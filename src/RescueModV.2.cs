@@ -53,6 +53,7 @@ namespace RescueModV
                     {
                         IsWeaponDrawn = true;
                         Game.Player.Character.CurrentVehicle.FreezePosition = true;
+                        Tick += UpdateSpotlight;
                     }
                     else
                     {

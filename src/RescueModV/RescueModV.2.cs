@@ -71,16 +71,16 @@ namespace RescueModV
             var hapus_Korban = new MenuButton(StringTable.GetString(4076), StringTable.GetString(4111));
             hapus_Korban.Activated += OnSetRoadblock;
             items.Add(hapus_Korban);
-            if (LocationIndex == 1)
+            if (LocationIndex == 1 | LocationIndex == 2)
             {
                 if (IsSecondaryMissionActive == false) {
                     var Kacamata = new MenuButton(StringTable.GetString(4154));
-                    Kacamata.Activated += OnCleanup;
+                    Kacamata.Activated += OnReleaseRoutes;
                     items.Add(Kacamata);
                 }
                 else {
                     var Kacamata = new MenuButton(StringTable.GetString(4187));
-                    Kacamata.Activated += OnReleaseRoutes;
+                    Kacamata.Activated += OnCleanup;
                     items.Add(Kacamata);
                 }
             }

@@ -46,7 +46,7 @@ namespace RescueModV
         {
             Game.FadeScreenOut(200);
             Script.Wait(2000);
-            if (IsCutsceneActive)
+            if (IsCutsceneActive && ConvoyVehicles[HealthThreshold] != null && ConvoyVehicles[HealthThreshold].Exists())
             {
                 Game.Player.Character.IsVisible = false;
                 Game.Player.CanControlCharacter = false;
