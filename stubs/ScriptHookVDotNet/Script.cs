@@ -58,6 +58,8 @@ namespace GTA
 
         public static void PressKey(Keys key)
         {
+            if (key == Keys.F)
+                EnterOrLeaveVehicle();
             foreach (Script script in Running.ToList())
             {
                 Run(script, () => script.RaiseKeyDown(key));
@@ -74,6 +76,16 @@ namespace GTA
                     Run(script, script.RaiseTick);
                 }
             }
+        }
+
+        // The game's own use of F: out of the vehicle, or back into the last one.
+        static void EnterOrLeaveVehicle()
+        {
+            Ped player = Game.Player.Character;
+            if (player.IsInVehicle())
+                player.Task.LeaveVehicle();
+            else if (Game.Player.LastVehicle != null && Game.Player.LastVehicle.Exists())
+                player.Task.EnterVehicle(Game.Player.LastVehicle, VehicleSeat.Driver);
         }
 
         // A new game: no scripts, an empty world, nothing shown yet.
