@@ -36,6 +36,7 @@ namespace RescueModV
             Tick -= OnTickVehicleScene;
             Tick -= OnTickRescueScene;
             Tick -= OnTick3;
+            Tick -= OnTick2;
             {
                 if (speechEnabled)
                 {
