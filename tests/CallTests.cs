@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using GTA;
 using GTA.Native;
 using Xunit;
@@ -55,6 +56,20 @@ namespace RescueModV.Tests
             Assert.Equal(26, Function.Calls.Count(call => call.Hash == Hash.ADD_EXPLOSION));
             Assert.Equal(26, Function.Calls.Count(call => call.Hash == Hash.START_SCRIPT_FIRE));
             Assert.DoesNotContain(World.Blips, blip => blip.ShowRoute);
+        }
+
+        [Fact]
+        public void TheInfoKeyHidesAndShowsTheCallPanel()
+        {
+            OnDuty(3, 1, 2);
+            string panel = RequestCall();
+            Assert.Contains(panel, UI.OnScreen);
+            Press(Keys.I);
+            Ticks(1);
+            Assert.DoesNotContain(panel, UI.OnScreen);
+            Press(Keys.I);
+            Ticks(1);
+            Assert.Contains(panel, UI.OnScreen);
         }
 
         [Theory]

@@ -71,6 +71,7 @@ namespace GTA
             for (int i = 0; i < count; i++)
             {
                 Game.GameTime += 16;
+                UI.OnScreen.Clear();
                 foreach (Script script in Running.ToList())
                 {
                     Run(script, script.RaiseTick);
@@ -101,6 +102,7 @@ namespace GTA
             UI.Subtitles.Clear();
             UI.Notifications.Clear();
             UI.Drawn.Clear();
+            UI.OnScreen.Clear();
             Game.Player = new Player();
         }
 

@@ -32,6 +32,8 @@ namespace GTA
         public static readonly List<string> Notifications = new List<string>();
         // Each text a panel showed when it changed.
         public static readonly List<string> Drawn = new List<string>();
+        // The panels drawn in the current frame.
+        public static readonly List<string> OnScreen = new List<string>();
 
         public static void ShowSubtitle(string message, int duration)
         {
@@ -105,7 +107,10 @@ namespace GTA
 
         public override void Draw()
         {
-            if (!Enabled || Text == lastDrawn)
+            if (!Enabled)
+                return;
+            UI.OnScreen.Add(Text);
+            if (Text == lastDrawn)
                 return;
             lastDrawn = Text;
             UI.Drawn.Add(Text);
