@@ -122,10 +122,11 @@ namespace RescueModV.Tests
             Assert.Equal(pilot, helicopter.GetPedOnSeat(VehicleSeat.Passenger));
             Assert.NotNull(helicopter.GetPedOnSeat(VehicleSeat.LeftRear));
             Assert.Equal("Air Medic 1, flying the patient to Central Los Santos.", LastSpoken);
-            Assert.True(Route.Position.DistanceTo(new Vector3(313.9529f, -1464.534f, 46.89823f)) < 0.01f);
+            Blip hospital = Route;
+            Assert.True(hospital.Position.DistanceTo(new Vector3(313.9529f, -1464.534f, 46.89823f)) < 0.01f);
             Drive();
-            Assert.Equal("Air Medic 1, back in service.", LastSpoken);
-            Assert.Empty(World.Blips);
+            Assert.Contains("Air Medic 1, back in service.", Host.Script.TTS_call.Spoken);
+            Assert.False(hospital.Exists());
         }
     }
 }

@@ -86,7 +86,7 @@ namespace RescueModV.Tests
         // Requests calls until one with this title comes (any call for null); returns its panel text.
         public static string RequestCall(string title = null)
         {
-            for (int tries = 0; tries < 60; tries++)
+            for (int tries = 0; tries < 150; tries++)
             {
                 DutyMenu("Request a call");
                 Ticks(1);

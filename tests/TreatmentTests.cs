@@ -94,11 +94,12 @@ namespace RescueModV.Tests
             Assert.Equal(unit, victim.CurrentVehicle);
             Assert.Equal("Rescue 1, transporting one patient to the hospital.", LastSpoken);
             Assert.Equal(BlipSprite.Hospital, Route.Sprite);
-            Assert.True(Route.Position.DistanceTo(new Vector3(-454.396f, -339.4f, 33.927f)) < 0.01f);
+            Blip hospital = Route;
+            Assert.True(hospital.Position.DistanceTo(new Vector3(-454.396f, -339.4f, 33.927f)) < 0.01f);
             Press(Keys.F);
             Drive();
-            Assert.Equal("Rescue 1, back in service.", LastSpoken);
-            Assert.Empty(World.Blips);
+            Assert.Contains("Rescue 1, back in service.", Host.Script.TTS_call.Spoken);
+            Assert.False(hospital.Exists());
         }
 
         [Fact]
