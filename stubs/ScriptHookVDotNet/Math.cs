@@ -45,11 +45,6 @@ namespace GTA.Math
             return new Vector3(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         }
 
-        public static Vector3 operator *(Vector3 a, float f)
-        {
-            return new Vector3(a.X * f, a.Y * f, a.Z * f);
-        }
-
         public override string ToString()
         {
             return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", X, Y, Z);
