@@ -3,7 +3,6 @@
 // `drive`; after each line the game runs a few frames and prints what the player would see.
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GTA;
@@ -33,20 +32,9 @@ static class Program
         }
     }
 
-    // Stands in for driving: the player, with the vehicle they sit in, goes to the blip that shows a route.
     static void Drive()
     {
-        Blip blip = World.Blips.LastOrDefault(b => b.ShowRoute);
-        if (blip == null)
-        {
-            Console.WriteLine("? no route to drive to");
-            return;
-        }
-        Ped player = Game.Player.Character;
-        if (player.IsInVehicle())
-            player.CurrentVehicle.Position = blip.Position;
-        else
-            player.Position = blip.Position;
-        Console.WriteLine("(driven to " + blip.Position + ")");
+        Blip blip = ScriptHost.DriveToRoute();
+        Console.WriteLine(blip == null ? "? no route to drive to" : "(driven to " + blip.Position + ")");
     }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GTA;
-using GTA.Math;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -99,15 +98,10 @@ namespace RescueModV.Tests
 
         public static Blip Route => World.Blips.Last(blip => blip.ShowRoute);
 
-        // Stands in for driving to the route's end, as the example's `drive` does.
+        // Driving to the route's end, as the example's `drive` does.
         public static void Drive()
         {
-            Vector3 target = Route.Position;
-            Ped player = Game.Player.Character;
-            if (player.IsInVehicle())
-                player.CurrentVehicle.Position = target;
-            else
-                player.Position = target;
+            Assert.NotNull(ScriptHost.DriveToRoute());
             Ticks(2);
         }
 

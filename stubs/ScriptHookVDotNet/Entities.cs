@@ -119,11 +119,7 @@ namespace GTA
 
         public void SetIntoVehicle(Vehicle vehicle, VehicleSeat seat)
         {
-            if (CurrentVehicle != null)
-            {
-                CurrentVehicle.Seats.Remove(CurrentVehicle.SeatOf(this));
-                base.Position = CurrentVehicle.GetOffsetInWorldCoords(new Vector3(-2f, 0f, 0f));
-            }
+            LeaveVehicle();
             Ped occupant;
             if (vehicle.Seats.TryGetValue(seat, out occupant))
             {
@@ -268,7 +264,7 @@ namespace GTA
 
         public void ClearAllImmediately()
         {
-            Record(null);
+            ClearAll();
         }
 
         public void GoTo(Vector3 position)

@@ -79,6 +79,21 @@ namespace GTA
             }
         }
 
+        // Stands in for driving: the player, with the vehicle they sit in, goes to the newest blip
+        // that shows a route; returns that blip, or null where there is none.
+        public static Blip DriveToRoute()
+        {
+            Blip blip = World.Blips.LastOrDefault(b => b.ShowRoute);
+            if (blip == null)
+                return null;
+            Ped player = Game.Player.Character;
+            if (player.IsInVehicle())
+                player.CurrentVehicle.Position = blip.Position;
+            else
+                player.Position = blip.Position;
+            return blip;
+        }
+
         // The game's own use of F: out of the vehicle, or back into the last one.
         static void EnterOrLeaveVehicle()
         {
