@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GTA;
+using GTA.Math;
 using GTA.Native;
 using Xunit;
 using static RescueModV.Tests.Host;
@@ -56,6 +57,22 @@ namespace RescueModV.Tests
             Assert.Equal(26, Function.Calls.Count(call => call.Hash == Hash.ADD_EXPLOSION));
             Assert.Equal(26, Function.Calls.Count(call => call.Hash == Hash.START_SCRIPT_FIRE));
             Assert.DoesNotContain(World.Blips, blip => blip.ShowRoute);
+        }
+
+        [Fact]
+        public void EveryAirAmbulanceCallHasAPlaceOfItsOwn()
+        {
+            OnDuty(2, 1, 2);
+            Vector3 previous = default(Vector3);
+            for (int i = 0; i < 200; i++)
+            {
+                string panel = RequestCall();
+                Vector3 victim = World.Peds.Last(ped => ped.CurrentTask == Lying).Position;
+                Assert.DoesNotContain("Place: ~n~", panel);
+                Assert.False(victim.X == previous.X && victim.Y == previous.Y, "the call kept the last call's place: " + panel);
+                previous = victim;
+                DutyMenu("End the call");
+            }
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace RescueModV
     private void ChooseSpawnPoint()
     {
       int index = random.Next(14);
-      while (index == lastIndex)
+      while (index == lastIndex || index == 5)
       {
         index = random.Next(14);
       }
