@@ -90,16 +90,15 @@ namespace RescueModV
             }
             else
             {
-                var sc0 = random.Next(1);
+                var sc0 = random.Next(2);
                 while (sc0 == CallCounter)
                 {
-                    sc0 = random.Next(1);
+                    sc0 = random.Next(2);
                 }
                 if (sc0 != CallCounter)
                 {
                     CallCounter = sc0;
-                    if (sc0 == 1)
-                        PickRandomSpawnPoint();
+                    PickRandomSpawnPoint();
                 }
             }
 
