@@ -64,6 +64,17 @@ namespace RescueModV.Tests
         }
 
         [Fact]
+        public void AFirefighterAfterAParamedicsDutyStillGetsTheAmbulance()
+        {
+            OnDuty(2, 1, 1);
+            Press(Keys.F6, Keys.F6, Keys.Return, Keys.Return, Keys.Return);
+            ReachLivingVictim();
+            Press(Keys.E, Keys.Return);
+            Assert.Equal("Engine 1, ambulance en route.", LastSpoken);
+            Assert.Null(OpenMenu);
+        }
+
+        [Fact]
         public void HealthRisesAPointEveryHundredTicksUpToItsCapAndTheBarStopsAtItsEnd()
         {
             OnDuty(1, 1, 1);

@@ -22,6 +22,7 @@ namespace RescueModV
                 else
                 {
                     IsMissionActive = true;
+                    IsFailed = false;
                     IsPedsSpawned = true;
                     IsBlipVisible = true;
                     HealthThreshold = 1;
