@@ -28,7 +28,7 @@ namespace RescueModV.Tests
         {
             OnDuty(department, 1, unit);
             string panel = RequestCall(title);
-            Assert.Matches(@"^" + title + @" \| Unit: \w[\w ]* \d~n~Place: .*~n~Details: ", panel);
+            Assert.Matches(@"^" + title + @" \| Unit: \w[\w ]* \d~n~Place: \w.*~n~Details: ", panel);
             Assert.Equal("Dispatch: new call received.", UI.Subtitles.Last());
             Assert.Contains(", respond to ", LastSpoken);
             Assert.True(Route.Exists());
