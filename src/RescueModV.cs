@@ -1,327 +1,141 @@
 using GTA;
-using System.Collections.Generic;
-using GTA.Native;
 using GTA.Math;
+using GTA.Native;
 using System;
-using System.Drawing;
-using System.Speech.Synthesis;
 using System.Text;
+using System.Windows.Forms;
+using System.Speech.Synthesis;
+using System.Media;
 using Resources;
+using Menu = GTA.Menu;
 
 namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void UpdateBoardingSequence(Object sender, EventArgs e)
-        {
-            if (GunmanPed.Position.DistanceTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.30f, 0.0f))) < 0.1f)
-            {
-                Tick -= UpdateBoardingSequence;
-                if (!pedKilled)
-                {
-                    GunmanPed.Task.WanderAround();
-                    Wait(800);
-                    DriverPed2.Task.ClearAll();
-                    DriverPed2.Task.GoTo(backupVehicle);
-                    Wait(100);
-                    DriverPed2.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
-                    GunmanPed.Task.ClearAll();
-                    GunmanPed.Task.GoTo(backupVehicle);
-                    Wait(100);
-                    GunmanPed.Task.EnterVehicle(backupVehicle, VehicleSeat.RightRear);
-                    Wait(2000);
-                    HealedPed.FreezePosition = false;
-                    HealedPed.Task.ClearAll();
-                    HealedPed.Task.GoTo(backupVehicle);
-                    Wait(100);
-                    HealedPed.Task.EnterVehicle(backupVehicle, VehicleSeat.LeftRear);
-                    Interval = 10;
-                    Tick += UpdateGetaway;
-                }
-                else
-                {
-                    GunmanPed.Heading = HealedPed.Heading + 85.0f;
-                    Wait(35);
-                    GunmanPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6.0f, 11000, true, 6.0f);
-                    Wait(11000);
-                    GunmanPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(919), 6.0f, 16500, true, 6.0f);
-                    Wait(16500);
-                    DriverPed2.Task.ClearAll();
-                    DriverPed2.Task.GoTo(backupVehicle);
-                    Wait(100);
-                    DriverPed2.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
-                    GunmanPed.Task.ClearAll();
-                    GunmanPed.Task.GoTo(backupVehicle);
-                    Wait(100);
-                    GunmanPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Passenger);
-                    Interval = 10;
-                    Tick += UpdateGetaway;
-                }
-            }
-        }
+		private int LocationIndex;
+		private int Mode;
+		private int Stage;
+		private int HealthThreshold;
+		private int DelayTicks;
+		private int ScreenTicks;
+		private int CallCounter;
+		private int HealthBarWidth;
+		private int HealTickCounter;
+		private int Cash;
+		private int lastIndex;
+		private int ReviveCount;
 
-        private void UpdateGetaway(Object sender, EventArgs e)
-        {
-            if (!pedKilled)
-            {
-                if (HealedPed.IsInVehicle())
-                {
-                    if (GunmanPed.IsInVehicle())
-                    {
-                        if (DriverPed2.IsInVehicle())
-                        {
-                            DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
-                            Tick -= UpdateGetaway;
-                        }
-                    }
-                }
-            }
-            else
-            {
-                if (GunmanPed.IsInVehicle())
-                {
-                    if (DriverPed2.IsInVehicle())
-                    {
-                        DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
-                        Tick -= UpdateGetaway;
-                    }
-                }
-            }
-        }
+		private float SpawnRadius;
+		private float SearchRadius;
+		private float MoveSpeed;
+		private float pedHeading;
+		private float spawnX2;
+		private float spawnY2;
+		private float spawnZ2;
+		private float spawnX;
+		private float spawnY;
+		private float spawnZ;
+		private float spawnHeading;
 
-        private void SpawnGetawayScene()
-        {
-            CloseMenu();
-            backupVehicle = World.CreateVehicle(new Model(2046537925), Game.Player.Character.Position.Around(90.0f));
-            backupVehicle.PlaceOnNextStreet();
-            backupVehicle.PlaceOnGround();
-            backupVehicle.SirenActive = true;
-            DriverPed2 = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
-            DriverPed2.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
-            DriverPed2.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
-            GunmanPed = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
-            GunmanPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
-            GunmanPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
-            if (IsCallPending)
-            {
-                DriverPed2.Task.DriveTo(backupVehicle, new Vector3(spawnX2, spawnY2, spawnZ2), 15.0f, 16.0f, 6);
-            }
-            else
-            {
-                DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(1.0f), 12.0f, 16.0f, 6);
-            }
-        }
+		private Keys SpawnKey;
+		private Keys CallKey;
+		private Keys ReviveKey;
+		private Keys InteractKey;
 
-        private void BuildStageMenu()
-        {
-            if (LocationIndex == 1)
-            {
-                CloseMenu();
-                List<IMenuItem> items = new List<IMenuItem>();
-                var item = new MenuButton(StringTable.GetString(4758));
-                item.Activated += OnAlertOneA;
-                items.Add(item);
-                item = new MenuButton(StringTable.GetString(4775));
-                item.Activated += OnAlertTwoA;
-                items.Add(item);
-                item = new MenuButton(StringTable.GetString(4810));
-                item.Activated += OnAlertThree;
-                items.Add(item);
-                if (IsRewardPaid == false)
-                {
-                    item = new MenuButton(StringTable.GetString(4831));
-                    item.Activated += OnAlertFourA;
-                    items.Add(item);
-                } else
-                {
-                    item = new MenuButton(StringTable.GetString(4858));
-                    item.Activated += OnAlertFourB;
-                    items.Add(item);
-                }
-                MainMenu = new Menu(StringTable.GetString(4891), items.ToArray());
-                MainMenu.Width = 250;
-                MainMenu.FooterHeight = 60;
-                MainMenu.HeaderColor = Color.FromArgb(200, 243, 27, 41);
-                MainMenu.FooterColor = Color.FromArgb(200, 243, 27, 41);
-                MainMenu.UnselectedItemColor = Color.FromArgb(120, 191, 201, 206);
-                MainMenu.UnselectedTextColor = Color.Black;
-                MainMenu.SelectedItemColor = Color.FromArgb(243, 27, 41);
-                MainMenu.SelectedTextColor = Color.WhiteSmoke;
-                View.AddMenu(MainMenu);
-                View.MenuTransitions = true;
-            } else if (LocationIndex == 2)
-            {
-                CloseMenu();
-                List<IMenuItem> items = new List<IMenuItem>();
-                var item = new MenuButton(StringTable.GetString(4930));
-                item.Activated += OnAlertOneB;
-                items.Add(item);
-                item = new MenuButton(StringTable.GetString(4949));
-                item.Activated += OnAlertTwoB;
-                items.Add(item);
-                MainMenu = new Menu(StringTable.GetString(4891), items.ToArray());
-                MainMenu.Width = 250;
-                MainMenu.FooterHeight = 60;
-                MainMenu.HeaderColor = Color.FromArgb(200, 243, 27, 41);
-                MainMenu.FooterColor = Color.FromArgb(200, 243, 27, 41);
-                MainMenu.UnselectedItemColor = Color.FromArgb(120, 191, 201, 206);
-                MainMenu.UnselectedTextColor = Color.Black;
-                MainMenu.SelectedItemColor = Color.FromArgb(243, 27, 41);
-                MainMenu.SelectedTextColor = Color.WhiteSmoke;
-                View.AddMenu(MainMenu);
-                View.MenuTransitions = true;
-            }
-        }
+		private Menu MainMenu;
+		private Menu SecondaryMenu;
 
-        private void ApplyMenuOption(int option)
-        {
-            CloseMenu();
-            IsPedsSpawned = false;
-            IsMainMenuOpen = false;
-            Model propModel;
-            if (LocationIndex == 1)
-            {
-                switch (option)
-                {
-                    case 1:
-                        Game.Player.Character.Weapons.Give(WeaponHash.Hatchet, 10, true, true);
-                        Game.Player.IgnoredByEveryone = true;
-                        ReviveCount = 1;
-                        IsSecondaryMissionActive = true;
-                        break;
-                    case 2:
-                        Game.Player.Character.Weapons.Give(WeaponHash.FireExtinguisher, 1900000, true, true);
-                        Game.Player.IgnoredByEveryone = true;
-                        ReviveCount = 2;
-                        IsSecondaryMissionActive = true;
-                        break;
-                    case 3:
-                        IsSecondaryMissionActive = true;
-                        ReviveCount = 3;
-                        UI.ShowSubtitle(StringTable.GetString(4968), 5000);
-                        break;
-                    case 4:
-                        if (IsRewardPaid == false)
-                        {
-                            ReviveCount = 4;
-                            IsRewardPaid = true;
-                            if (Stage == 3)
-                            {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 21, 0, 2);
-                                Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 0, 0, 2);
-                            }
-                            else
-                            {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 18, 0, 2);
-                                Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 5, 0, 2);
-                            }
-                        }
-                        else
-                        {
-                            IsRewardPaid = false;
-                            if (Stage == 3)
-                            {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 0, 2);
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 1, 2);
-                                Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 10, 0, 2);
-                            }
-                            else
-                            {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 8, 0, 2);
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 8, 1, 2);
-                                Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 5, 1, 0);
-                            }
-                        }
-                        break;
-                }
-            }
-            else if (LocationIndex == 2)
-            {
-                switch (option)
-                {
-                    case 1:
-                        ReviveCount = 1;
-                        break;
-                    case 2:
-                        propModel = new Model(StringTable.GetString(5071));
-                        propModel.Request(2000);
-                        MissionProp = World.CreateProp(propModel, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(-0.05f, 1.20f, 0.0f)), true, true);
-                        ReviveCount = 2;
-                        IsSecondaryMissionActive = true;
-                        Script.Wait(5);
-                        Interval = 10;
-                        Tick += OnPropTick;
-                        break;
-                }
-            }
-        }
+		//Ped related properties
+		private Ped HealedPed;
+		private Ped guardPed;
+		private Ped ArmedPedA;
+		private Ped CaptorPed;
+		private Ped HostagePed;
+		private Ped GuardPed;
+		private Ped DriverPed;
+		private Ped DriverPed2;
+		private Ped GunmanPed;
+		private Ped AttackerPed;
+		private Ped BystanderPed;
+		private Ped ReporterPed;
 
-        private void UpdateSpotlight(Object sender, EventArgs e)
-        {
-            if (Game.Player.Character.IsInHeli)
-            {
-                Function.Call((Hash)0x14E85C5EE7A4D542, Game.Player.Character.CurrentVehicle, true, true);
-                Function.Call((Hash)0xB385454F8791F964, Game.Player.Character.CurrentVehicle, 2);
-            } else
-            {
-                World.DrawSpotLight(Game.Player.Character.GetOffsetInWorldCoords(new Vector3(-0.18f, 0.5f, 0.45f)), new Vector3(Game.Player.Character.ForwardVector.X, Game.Player.Character.ForwardVector.Y, Game.Player.Character.ForwardVector.Z), System.Drawing.Color.WhiteSmoke, 10.0f, 2.0f, 14.0f, 13.0f, 20.0f);
-            }
-        }
+		//Blip related properties
+		private Blip targetBlip;
 
-        private void BuildOptionsMenu()
+		private Prop MissionProp;
+		private Vector3 DriveTargetPosition;
+
+		private bool IsMissionActive = false;
+		private bool IsPlayerInVehicle = false;
+		private bool HasPremiumOption = false;
+		private bool IsCallPending = false;
+		private bool cleanupDone = false;
+		private bool IsPedsSpawned = false;
+		private bool IsBlipVisible = false;
+		private bool IsMenuOpen = false;
+		private bool IsCutsceneActive = false;
+		private bool IsSecondaryMissionActive = false;
+		private bool IsGuardAlerted = false;
+		private bool pedKilled = false;
+		private bool IsMainMenuOpen = false;
+		private bool IsInfoShown = false;
+		private bool IsCutsceneRunning = false;
+		private bool speechEnabled = true;
+		private bool IsCallActive = false;
+		private bool IsTimerExpired = false;
+		private bool IsDialogPlaying = false;
+		private bool IsMissionSpawned = false;
+		private bool HasPendingWait = false;
+		private bool IsRewardPaid = false;
+		private bool IsExtractionDone = false;
+		private bool IsLoadingModel = false;
+		private bool IsWeaponDrawn = false;
+		private bool IsNotificationShown = false;
+		private bool IsCameraSwitched = false;
+		private bool IsWaveComplete = false;
+		private bool IsAlarmOn = false;
+		private bool IsFailed = false;
+
+		private string speechPrefix = StringTable.GetString(10716);
+		private string locationName = StringTable.GetString(10716);
+		private string ReasonText = StringTable.GetString(10716);
+		private string TitleText = StringTable.GetString(10716);
+		private string PlayerName = StringTable.GetString(10716);
+		private string vehicleModelName = "";
+
+		private Camera RescueCamera = new Camera(1);
+		private Vehicle[] ConvoyVehicles = new Vehicle[4];
+		private Vehicle HelicopterVehicle = new Vehicle(1);
+		private Vehicle backupVehicle = new Vehicle(1);
+		private Vehicle PoliceVehicle = new Vehicle(1);
+		private Vehicle ExtraVehicle = new Vehicle(1);
+
+		private Random random = new Random();
+
+		//UIContainers
+		private UIContainer HudContainer = new UIContainer();
+		private UIContainer HealthPanel = new UIContainer();
+		private UIContainer TopContainer = new UIContainer();
+
+		public SpeechSynthesizer TTS_call = new SpeechSynthesizer(); //provides the main text to speech for the callout
+
+		private int ActiveStageIndex = 0;
+
+		public RescueModV()
         {
-            CloseMenu();
-            List<IMenuItem> items = new List<IMenuItem>();
-            var item = new MenuButton(StringTable.GetString(5092));
-            item.Activated += OnLineThree;
-            items.Add(item);
-            if (IsExtractionDone == false)
-            {
-                item = new MenuButton(StringTable.GetString(5105));
-                item.Activated += OnLineOneA;
-                items.Add(item);
-            } else
-            {
-                item = new MenuButton(StringTable.GetString(5140));
-                item.Activated += OnLineOneB;
-                items.Add(item);
-            }
-            if (IsLoadingModel == false)
-            {
-                item = new MenuButton(StringTable.GetString(5177));
-                item.Activated += OnLineTwoA;
-                items.Add(item);
-            } else
-            {
-                item = new MenuButton(StringTable.GetString(5218));
-                item.Activated += OnLineTwoB;
-                items.Add(item);
-            }
-            item = new MenuButton(StringTable.GetString(5261));
-            item.Activated += OnLineFour;
-            items.Add(item);
-            if (IsCameraSwitched)
-            {
-                item = new MenuButton(StringTable.GetString(5284));
-                item.Activated += OnLineSixA;
-                items.Add(item);
-            } else
-            {
-                item = new MenuButton(StringTable.GetString(5327));
-                item.Activated += OnLineSixB;
-                items.Add(item);
-            }
-            MainMenu = new Menu(StringTable.GetString(5354), items.ToArray());
-            MainMenu.Width = 250;
-            MainMenu.FooterHeight = 60;
-            MainMenu.HeaderColor = Color.FromArgb(200, 243, 27, 41);
-            MainMenu.FooterColor = Color.FromArgb(200, 243, 27, 41);
-            MainMenu.UnselectedItemColor = Color.FromArgb(120, 191, 201, 206);
-            MainMenu.UnselectedTextColor = Color.Black;
-            MainMenu.SelectedItemColor = Color.FromArgb(243, 27, 41);
-            MainMenu.SelectedTextColor = Color.WhiteSmoke;
-            View.AddMenu(MainMenu);
-            View.MenuTransitions = true;
-        }
-    }
-}
+            ScriptSettings config = ScriptSettings.Load(StringTable.GetString(12121));
+            SpawnKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12179), Keys.F6);
+            CallKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12198), Keys.E);
+            ReviveKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12223), Keys.N);
+            InteractKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12232), Keys.I);
+            speechEnabled = config.GetValue<bool>(StringTable.GetString(12263), StringTable.GetString(12272), true);
+            KeyDown += OnKeyDown;
+            HudContainer = null;
+            HealthPanel = null;
+            TopContainer = null;
+            UI.Notify(StringTable.GetString(12301));
+        }//end public RescueModV()
+
+	} //end public class RescueModV : Script
+} //end namespace RescueModV
