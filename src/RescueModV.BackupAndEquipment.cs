@@ -114,7 +114,7 @@ namespace RescueModV
 
         private void BuildStageMenu()
         {
-            if (LocationIndex == 1)
+            if (Department == 1)
             {
                 CloseMenu();
                 List<IMenuItem> items = new List<IMenuItem>();
@@ -149,7 +149,7 @@ namespace RescueModV
                 MainMenu.SelectedTextColor = Color.WhiteSmoke;
                 View.AddMenu(MainMenu);
                 View.MenuTransitions = true;
-            } else if (LocationIndex == 2)
+            } else if (Department == 2)
             {
                 CloseMenu();
                 List<IMenuItem> items = new List<IMenuItem>();
@@ -176,10 +176,10 @@ namespace RescueModV
         private void ApplyMenuOption(int option)
         {
             CloseMenu();
-            IsPedsSpawned = false;
+            IsChoosing = false;
             IsMainMenuOpen = false;
             Model propModel;
-            if (LocationIndex == 1)
+            if (Department == 1)
             {
                 switch (option)
                 {
@@ -205,7 +205,7 @@ namespace RescueModV
                         {
                             ReviveCount = 4;
                             IsRewardPaid = true;
-                            if (Stage == 3)
+                            if (Unit == 3)
                             {
                                 Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 21, 0, 2);
                                 Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 0, 0, 2);
@@ -219,7 +219,7 @@ namespace RescueModV
                         else
                         {
                             IsRewardPaid = false;
-                            if (Stage == 3)
+                            if (Unit == 3)
                             {
                                 Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 0, 2);
                                 Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 1, 2);
@@ -235,7 +235,7 @@ namespace RescueModV
                         break;
                 }
             }
-            else if (LocationIndex == 2)
+            else if (Department == 2)
             {
                 switch (option)
                 {

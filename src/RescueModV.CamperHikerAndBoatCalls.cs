@@ -58,7 +58,7 @@ namespace RescueModV
 
             ReasonText = "";
 
-            if (LocationIndex == 2)
+            if (Department == 2)
             {
                 IsDialogPlaying = true;
                 Model modelCruiser = new Model(StringTable.GetString(11494));
@@ -104,7 +104,7 @@ namespace RescueModV
             {
                 if (!IsCallActive)
                 {
-                    IsCallActive = true; if (LocationIndex == 2)
+                    IsCallActive = true; if (Department == 2)
                     {
                         if (guardPed != null && guardPed.Exists())
                         {
@@ -170,7 +170,7 @@ namespace RescueModV
                 }
             }
 
-            if (LocationIndex == 2)
+            if (Department == 2)
             {
                 IsDialogPlaying = true;
                 Model modelCruiser = new Model(StringTable.GetString(11494));
@@ -196,7 +196,7 @@ namespace RescueModV
             targetBlip.Alpha = 60;
             targetBlip.ShowRoute = true;
 
-            if (LocationIndex == 2) TitleText = StringTable.GetString(11969);
+            if (Department == 2) TitleText = StringTable.GetString(11969);
             else
             {
                 TitleText = StringTable.GetString(11996);
@@ -220,7 +220,7 @@ namespace RescueModV
             {
                 if (!IsCallActive)
                 {
-                    IsCallActive = true; if (LocationIndex == 2)
+                    IsCallActive = true; if (Department == 2)
                     {
                         if (guardPed != null && guardPed.Exists())
                         {

@@ -15,7 +15,7 @@ namespace RescueModV
         private void PickRandomSpawn()
         {
             int index;
-            if (this.Mode == 1)
+            if (this.Station == 1)
             {
                 index = this.random.Next(33);
                 while (index == this.lastIndex)

@@ -8,7 +8,7 @@ namespace RescueModV
 		private void ApplyRandomPreset()
 		{
 			int num;
-			bool flag = Mode == 1;
+			bool flag = Station == 1;
 			if (flag)
 			{
 				do

@@ -11,7 +11,7 @@ namespace RescueModV
         private void ChooseRandomSpawn()
         {
             int index;
-            if (Mode != 1)
+            if (Station != 1)
             {
                 do
                 {

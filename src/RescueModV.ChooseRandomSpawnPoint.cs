@@ -13,7 +13,7 @@ namespace RescueModV
 
         private void ChooseRandomSpawnPoint()
         {
-            if (Mode == 1)
+            if (Station == 1)
             {
                 int iRnd;
                 

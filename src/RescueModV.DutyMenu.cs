@@ -71,7 +71,7 @@ namespace RescueModV
             var hapus_Korban = new MenuButton(StringTable.GetString(4076), StringTable.GetString(4111));
             hapus_Korban.Activated += OnSetRoadblock;
             items.Add(hapus_Korban);
-            if (LocationIndex == 1 | LocationIndex == 2)
+            if (Department == 1 | Department == 2)
             {
                 if (IsSecondaryMissionActive == false) {
                     var Kacamata = new MenuButton(StringTable.GetString(4154));
@@ -122,7 +122,7 @@ namespace RescueModV
 
         void CleanUpMission()
         {
-            IsPedsSpawned = false;
+            IsChoosing = false;
             CloseMenu();
             IsSecondaryMissionActive = false;
             if ((MissionProp != null) && (MissionProp.Exists()))

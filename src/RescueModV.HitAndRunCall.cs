@@ -69,7 +69,7 @@ namespace RescueModV
 
         void StartScenario()
         {
-            if (LocationIndex == 1 | LocationIndex == 2)
+            if (Department == 1 | Department == 2)
             {
                 var sc0 = random.Next(4);
                 while (sc0 == CallCounter)

@@ -23,9 +23,9 @@ namespace RescueModV
                 {
                     IsMissionActive = true;
                     IsFailed = false;
-                    IsPedsSpawned = true;
-                    IsBlipVisible = true;
-                    HealthThreshold = 1;
+                    IsChoosing = true;
+                    IsChoosingDepartment = true;
+                    SelectedOption = 1;
                     UpdateOverlay();
                     ShowRescueView();
                     Interval = 1;
@@ -215,7 +215,7 @@ namespace RescueModV
                     {
                         if (IsFailed)
                         {
-                            if (LocationIndex != 3)
+                            if (Department != 3)
                             {
                                 BuildMenu();
                             }
@@ -245,128 +245,128 @@ namespace RescueModV
                 }
             }
 
-            if (IsPedsSpawned)
+            if (IsChoosing)
             {
                 if ((e.KeyCode == Keys.Up) | (e.KeyCode == Keys.NumPad8))
                 {
-                    HealthThreshold--;
-                    HealthThreshold = (HealthThreshold < 1) ? 3 : HealthThreshold;
+                    SelectedOption--;
+                    SelectedOption = (SelectedOption < 1) ? 3 : SelectedOption;
                     UpdateOverlay();
                     ShowRescueView();
                 }
                 else if ((e.KeyCode == Keys.Down) | (e.KeyCode == Keys.NumPad2))
                 {
-                    HealthThreshold++;
-                    HealthThreshold = (HealthThreshold > 3) ? 1 : HealthThreshold;
+                    SelectedOption++;
+                    SelectedOption = (SelectedOption > 3) ? 1 : SelectedOption;
                     UpdateOverlay();
                     ShowRescueView();
                 }
                 else if ((e.KeyCode == Keys.Return) | (e.KeyCode == Keys.NumPad5))
                 {
-                    if (IsBlipVisible)
+                    if (IsChoosingDepartment)
                     {
-                        IsBlipVisible = false;
-                        IsMenuOpen = true;
-                        LocationIndex = HealthThreshold;
-                        HealthThreshold = 1;
+                        IsChoosingDepartment = false;
+                        IsChoosingStation = true;
+                        Department = SelectedOption;
+                        SelectedOption = 1;
                         UpdateOverlay();
                         ShowRescueView();
 
                     }
-                    else if (IsMenuOpen)
+                    else if (IsChoosingStation)
                     {
-                        IsMenuOpen = false;
-                        IsCutsceneActive = true;
-                        Mode = HealthThreshold;
-                        HealthThreshold = 1;
+                        IsChoosingStation = false;
+                        IsChoosingUnit = true;
+                        Station = SelectedOption;
+                        SelectedOption = 1;
                         SpawnVehicles();
                         Script.Wait(1000);
                         UpdateOverlay();
                         ShowRescueView();
                     }
-                    else if (IsCutsceneActive)
+                    else if (IsChoosingUnit)
                     {
-                        IsCutsceneActive = false;
-                        IsPedsSpawned = false;
-                        if (LocationIndex == 1)
+                        IsChoosingUnit = false;
+                        IsChoosing = false;
+                        if (Department == 1)
                         {
-                            if (Mode == 1)
+                            if (Station == 1)
                             {
-                                if (HealthThreshold == 1)
+                                if (SelectedOption == 1)
                                 {
-                                    Stage = 1;
+                                    Unit = 1;
                                     speechPrefix = Resources.StringTable.GetString(1354);
                                 }
-                                else if (HealthThreshold == 2)
+                                else if (SelectedOption == 2)
                                 {
-                                    Stage = 2;
+                                    Unit = 2;
                                     speechPrefix = Resources.StringTable.GetString(1373);
                                 }
-                                else if (HealthThreshold == 3)
+                                else if (SelectedOption == 3)
                                 {
-                                    Stage = 3;
+                                    Unit = 3;
                                     speechPrefix = Resources.StringTable.GetString(1392);
                                 }
                             }
-                            else if (Mode == 2)
+                            else if (Station == 2)
                             {
-                                if (HealthThreshold == 1)
+                                if (SelectedOption == 1)
                                 {
-                                    Stage = 1;
+                                    Unit = 1;
                                     speechPrefix = Resources.StringTable.GetString(1427);
                                 }
-                                else if (HealthThreshold == 2)
+                                else if (SelectedOption == 2)
                                 {
-                                    Stage = 2;
+                                    Unit = 2;
                                     speechPrefix = Resources.StringTable.GetString(1444);
                                 }
-                                else if (HealthThreshold == 3)
+                                else if (SelectedOption == 3)
                                 {
-                                    Stage = 3;
+                                    Unit = 3;
                                     speechPrefix = Resources.StringTable.GetString(1461);
                                 }
                             }
-                            else if (Mode == 3)
+                            else if (Station == 3)
                             {
-                                if (HealthThreshold == 1)
+                                if (SelectedOption == 1)
                                 {
-                                    Stage = 1;
+                                    Unit = 1;
                                     speechPrefix = Resources.StringTable.GetString(1496);
                                 }
-                                else if (HealthThreshold == 2)
+                                else if (SelectedOption == 2)
                                 {
-                                    Stage = 2;
+                                    Unit = 2;
                                     speechPrefix = Resources.StringTable.GetString(1515);
                                 }
-                                else if (HealthThreshold == 3)
+                                else if (SelectedOption == 3)
                                 {
-                                    Stage = 3;
+                                    Unit = 3;
                                     speechPrefix = Resources.StringTable.GetString(1534);
                                 }
                             }
                         }
-                        else if (LocationIndex == 2)
+                        else if (Department == 2)
                         {
-                            if (HealthThreshold == 1)
+                            if (SelectedOption == 1)
                             {
-                                Stage = 4;
+                                Unit = 4;
                             }
-                            else if (HealthThreshold == 2)
+                            else if (SelectedOption == 2)
                             {
-                                Stage = 5;
+                                Unit = 5;
                             }
-                            else if (HealthThreshold == 3)
+                            else if (SelectedOption == 3)
                             {
-                                Stage = 8;
+                                Unit = 8;
                             }
                         }
-                        if (LocationIndex == 3)
+                        if (Department == 3)
                         {
-                            if (Mode == 1)
+                            if (Station == 1)
                             {
-                                if (HealthThreshold == 1)
+                                if (SelectedOption == 1)
                                 {
-                                    Stage = 6;
+                                    Unit = 6;
                                     IsFailed = true;
                                     speechPrefix = Resources.StringTable.GetString(1571);
                                     Model bib1 = new Model(Resources.StringTable.GetString(1590));
@@ -377,9 +377,9 @@ namespace RescueModV
                                         bib1.MarkAsNoLongerNeeded();
                                     }
                                 }
-                                else if (HealthThreshold == 2)
+                                else if (SelectedOption == 2)
                                 {
-                                    Stage = 7;
+                                    Unit = 7;
                                     speechPrefix = Resources.StringTable.GetString(1617);
                                     Model bib2 = new Model(Resources.StringTable.GetString(1628));
                                     bib2.Request(1000);
@@ -390,9 +390,9 @@ namespace RescueModV
                                     }
                                 }
                             }
-                            else if (Mode == 2)
+                            else if (Station == 2)
                             {
-                                Stage = 7;
+                                Unit = 7;
                                 speechPrefix = Resources.StringTable.GetString(1663);
                                 Model bib3 = new Model(Resources.StringTable.GetString(1628));
                                 bib3.Request(1000);
@@ -402,9 +402,9 @@ namespace RescueModV
                                     bib3.MarkAsNoLongerNeeded();
                                 }
                             }
-                            else if (Mode == 3)
+                            else if (Station == 3)
                             {
-                                Stage = 7;
+                                Unit = 7;
                                 speechPrefix = Resources.StringTable.GetString(1674);
                                 Model bib4 = new Model(Resources.StringTable.GetString(1628));
                                 bib4.Request(1000);
@@ -415,7 +415,7 @@ namespace RescueModV
                                 }
                             }
                         }
-                        BeginRescue(Stage);
+                        BeginRescue(Unit);
                     }
                 }
             }
@@ -424,7 +424,7 @@ namespace RescueModV
             {
                 if (e.KeyCode == Keys.MButton)
                 {
-                    if (LocationIndex == 1)
+                    if (Department == 1)
                     {
                         if (ReviveCount == 3)
                         {
@@ -435,7 +435,7 @@ namespace RescueModV
                             Prop addedStimulant1 = World.CreateProp(addStimulant1, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0, 1f, 0)), true, true);
                         }
                     }
-                    else if (LocationIndex == 2)
+                    else if (Department == 2)
                     {
                         if (ReviveCount == 2)
                         {

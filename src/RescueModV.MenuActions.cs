@@ -223,19 +223,19 @@ namespace RescueModV
         {
             CloseMenu();
             cleanupDone = false;
-            if (Mode == 1)
+            if (Station == 1)
             {
                 spawnX = -454.396f;
                 spawnY = -339.4f;
                 spawnZ = 33.927f;
             }
-            else if (Mode == 2)
+            else if (Station == 2)
             {
                 spawnX = 299.287f;
                 spawnY = -1444.553f;
                 spawnZ = 29.588f;
             }
-            else if (Mode == 3)
+            else if (Station == 3)
             {
                 spawnX = 296.268f;
                 spawnY = -583.63f;

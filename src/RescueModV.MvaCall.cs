@@ -46,7 +46,7 @@ namespace RescueModV
                     HealedPed.Health = 10;
                 }
             }
-            if (LocationIndex == 2)
+            if (Department == 2)
             {
                 IsDialogPlaying = true;
                 IsTimerExpired = true;
@@ -181,7 +181,7 @@ namespace RescueModV
                     HealedPed.FreezePosition = true;
                     if (IsTimerExpired || IsDialogPlaying)
                     {
-                        if (LocationIndex == 2)
+                        if (Department == 2)
                         {
                             Model obj = new Model(StringTable.GetString(1685));
                             obj.Request(2000);

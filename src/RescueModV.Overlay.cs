@@ -46,18 +46,18 @@ namespace RescueModV
         {
             Game.FadeScreenOut(200);
             Script.Wait(2000);
-            if (IsCutsceneActive && ConvoyVehicles[HealthThreshold] != null && ConvoyVehicles[HealthThreshold].Exists())
+            if (IsChoosingUnit && ConvoyVehicles[SelectedOption] != null && ConvoyVehicles[SelectedOption].Exists())
             {
                 Game.Player.Character.IsVisible = false;
                 Game.Player.CanControlCharacter = false;
-                RescueCamera = World.CreateCamera(ConvoyVehicles[HealthThreshold].GetOffsetInWorldCoords(new Vector3(0f, 11f, 1f)), ConvoyVehicles[HealthThreshold].Rotation, 30f);
-                RescueCamera.PointAt(ConvoyVehicles[HealthThreshold]);
+                RescueCamera = World.CreateCamera(ConvoyVehicles[SelectedOption].GetOffsetInWorldCoords(new Vector3(0f, 11f, 1f)), ConvoyVehicles[SelectedOption].Rotation, 30f);
+                RescueCamera.PointAt(ConvoyVehicles[SelectedOption]);
                 RescueCamera.IsActive = true;
                 World.RenderingCamera = RescueCamera;
             }
             else
             {
-                Game.Player.Character.Position = new Vector3(SpawnRadius, SearchRadius, MoveSpeed);
+                Game.Player.Character.Position = new Vector3(ViewX, ViewY, ViewZ);
                 Game.Player.Character.Heading = pedHeading;
                 Game.Player.Character.IsVisible = false;
                 Game.Player.CanControlCharacter = false;

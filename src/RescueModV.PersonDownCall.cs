@@ -120,7 +120,7 @@ namespace RescueModV
             CloseMenu();
             IsInfoShown = true;
             HudContainer = new UIContainer(new Point(10, 70), new Size(310, 170), System.Drawing.Color.FromArgb(110, 255, 255, 255));
-            if (LocationIndex == 1 | LocationIndex == 2)
+            if (Department == 1 | Department == 2)
             {
                 HudContainer.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 30), System.Drawing.Color.FromArgb(135, 243, 27, 41)));
                 HudContainer.Items.Add(new UIText(TitleText, new Point(110, 4), 0.5f, System.Drawing.Color.WhiteSmoke, GTA.Font.HouseScript, true));
@@ -147,7 +147,7 @@ namespace RescueModV
 
         void SpawnScenario()
         {
-            if (LocationIndex == 1 | LocationIndex == 2)
+            if (Department == 1 | Department == 2)
             {
                 int i = random.Next(4);
                 while (i == CallCounter)
@@ -208,12 +208,12 @@ namespace RescueModV
                     HealedPed.Health = 10;
                 }
             }
-            if (LocationIndex != 3)
+            if (Department != 3)
             {
                 var chance = random.Next(10);
                 if (chance < 5)
                 {
-                    if (LocationIndex == 2)
+                    if (Department == 2)
                     {
                         IsTimerExpired = true;
                         Model vehicleModel = new Model(StringTable.GetString(3346));

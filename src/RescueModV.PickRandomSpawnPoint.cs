@@ -13,7 +13,7 @@ namespace RescueModV
         private void PickRandomSpawnPoint()
         {
             int num;
-            if (this.Mode == 1)
+            if (this.Station == 1)
             {
                 num = random.Next(25);
                 while (num == this.lastIndex)

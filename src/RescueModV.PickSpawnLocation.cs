@@ -12,7 +12,7 @@ namespace RescueModV
         {
             int index;
 
-            if (Mode == 1)
+            if (Station == 1)
             {
                 index = random.Next(13);
                 while (index == lastIndex)
@@ -170,7 +170,7 @@ namespace RescueModV
                         break;
                 }
             }
-            if (Mode != 1)
+            if (Station != 1)
             {
                 index = random.Next(12);
                 while (index == lastIndex)
@@ -324,7 +324,7 @@ namespace RescueModV
         {
             int index;
 
-            if (Mode == 1)
+            if (Station == 1)
             {
                 index = random.Next(33);
                 while (index == lastIndex)
@@ -336,7 +336,7 @@ namespace RescueModV
                     lastIndex = index;
                 }
             }
-            if (Mode != 1)
+            if (Station != 1)
             {
                 index = random.Next(33);
                 while (index == lastIndex)

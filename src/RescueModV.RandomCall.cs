@@ -197,7 +197,7 @@ namespace RescueModV
     private void ChooseTargetPoint()
     {
       int index;
-      if (Mode == 1)
+      if (Station == 1)
       {
         index = random.Next(4);
         while (index == lastIndex)
@@ -353,7 +353,7 @@ namespace RescueModV
         {
           IsCallPending = true;
           HasPremiumOption = false;
-          if (Stage == 1)
+          if (Unit == 1)
           {
             ScreenTicks = random.Next(7);
             if (ScreenTicks == DelayTicks)
@@ -389,7 +389,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 2)
+          else if (Unit == 2)
           {
             ScreenTicks = random.Next(4);
             if (ScreenTicks == DelayTicks)
@@ -416,7 +416,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 3)
+          else if (Unit == 3)
           {
             ScreenTicks = random.Next(5);
             if (ScreenTicks == DelayTicks)
@@ -446,7 +446,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 4)
+          else if (Unit == 4)
           {
             ScreenTicks = random.Next(3);
             if (ScreenTicks == DelayTicks)
@@ -470,7 +470,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 5)
+          else if (Unit == 5)
           {
             ScreenTicks = random.Next(2);
             if (ScreenTicks == DelayTicks)
@@ -491,7 +491,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 6)
+          else if (Unit == 6)
           {
             ScreenTicks = random.Next(2);
             if (ScreenTicks == DelayTicks)
@@ -512,7 +512,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 7)
+          else if (Unit == 7)
           {
             ScreenTicks = random.Next(1);
             if (ScreenTicks == DelayTicks)
@@ -530,7 +530,7 @@ namespace RescueModV
                 break;
             }
           }
-          else if (Stage == 8)
+          else if (Unit == 8)
           {
             ScreenTicks = random.Next(3);
             if (ScreenTicks == DelayTicks)

@@ -19,37 +19,37 @@ namespace RescueModV
         }
 
         // The selection screen of the current step (department, station, unit) with the option at
-        // HealthThreshold marked, and the place ShowRescueView shows for it.
+        // SelectedOption marked, and the place ShowRescueView shows for it.
         private void UpdateOverlay()
         {
             string step;
             string[] options;
-            if (IsBlipVisible)
+            if (IsChoosingDepartment)
             {
                 step = "Choose your department";
                 options = new[] { "Fire Department", "Paramedics", "Coast Guard / Lifeguard" };
             }
-            else if (IsMenuOpen)
+            else if (IsChoosingStation)
             {
                 step = "Choose your station";
-                options = LocationIndex == 1 ? new[] { "Rockford Hills", "Davis", "El Burro Heights" }
-                    : LocationIndex == 2 ? new[] { "Mount Zonah", "Central Los Santos", "Pillbox Hill" }
+                options = Department == 1 ? new[] { "Rockford Hills", "Davis", "El Burro Heights" }
+                    : Department == 2 ? new[] { "Mount Zonah", "Central Los Santos", "Pillbox Hill" }
                     : new[] { "Del Perro Beach", "La Puerta Beach", "Vespucci Beach" };
             }
             else
             {
                 step = "Choose your unit";
-                options = LocationIndex == 1 ? new[] { "Fire engine", "Fire engine", "Chief's car" }
-                    : LocationIndex == 2 ? new[] { "Ambulance", "Air ambulance", "Supervisor's car" }
-                    : Mode == 1 ? new[] { "Coast guard helicopter", "Lifeguard" } : new[] { "Lifeguard" };
+                options = Department == 1 ? new[] { "Fire engine", "Fire engine", "Chief's car" }
+                    : Department == 2 ? new[] { "Ambulance", "Air ambulance", "Supervisor's car" }
+                    : Station == 1 ? new[] { "Coast guard helicopter", "Lifeguard" } : new[] { "Lifeguard" };
             }
-            HealthThreshold = (HealthThreshold - 1) % options.Length + 1;
+            SelectedOption = (SelectedOption - 1) % options.Length + 1;
 
             HudContainer = new UIContainer(new Point(10, 70), new Size(310, 40 + 25 * options.Length), Color.FromArgb(235, 0, 0, 0));
             HudContainer.Items.Add(new UIText(step, new Point(155, 4), 0.5f, Color.WhiteSmoke, GTA.Font.HouseScript, true));
             for (int i = 0; i < options.Length; i++)
             {
-                HudContainer.Items.Add(new UIText((i + 1 == HealthThreshold ? "> " : "") + options[i], new Point(20, 40 + 25 * i), 0.4f, Color.WhiteSmoke, GTA.Font.ChaletLondon, false));
+                HudContainer.Items.Add(new UIText((i + 1 == SelectedOption ? "> " : "") + options[i], new Point(20, 40 + 25 * i), 0.4f, Color.WhiteSmoke, GTA.Font.ChaletLondon, false));
             }
             HudContainer.Enabled = true;
 
@@ -60,11 +60,11 @@ namespace RescueModV
                 { { -459.589f, -348.508f, 34.14f, 262.148f }, { 294.345f, -1440.374f, 29.572f, 229.736f }, { 296.268f, -583.63f, 42.917f, 341.134f } },
                 { { -1500.236f, -1051.99f, 5.346f, 176.626f }, { -1204.341f, -1799.344f, 3.535f, 68.62f }, { -1473.319f, -1390.14f, 2.065f, 111.812f } },
             };
-            int department = IsBlipVisible ? HealthThreshold : LocationIndex;
-            int station = IsBlipVisible ? 1 : IsMenuOpen ? HealthThreshold : Mode;
-            SpawnRadius = stations[department - 1, station - 1, 0];
-            SearchRadius = stations[department - 1, station - 1, 1];
-            MoveSpeed = stations[department - 1, station - 1, 2];
+            int department = IsChoosingDepartment ? SelectedOption : Department;
+            int station = IsChoosingDepartment ? 1 : IsChoosingStation ? SelectedOption : Station;
+            ViewX = stations[department - 1, station - 1, 0];
+            ViewY = stations[department - 1, station - 1, 1];
+            ViewZ = stations[department - 1, station - 1, 2];
             pedHeading = stations[department - 1, station - 1, 3];
         }
 
@@ -72,9 +72,9 @@ namespace RescueModV
         {
             Model primaryModel;
 
-            if ((LocationIndex == 1))
+            if ((Department == 1))
             {
-                if ((Mode == 1))
+                if ((Station == 1))
                 {
                     primaryModel = new Model(StringTable.GetString(3346));
 
@@ -111,7 +111,7 @@ namespace RescueModV
                     }
 
                 }
-                else if ((Mode == 2))
+                else if ((Station == 2))
                 {
                     primaryModel = new Model(StringTable.GetString(3346));
 
@@ -148,7 +148,7 @@ namespace RescueModV
                         secondaryModel.MarkAsNoLongerNeeded();
                     }
                 }
-                else if ((Mode == 3))
+                else if ((Station == 3))
                 {
                     primaryModel = new Model(StringTable.GetString(3346));
 
@@ -189,9 +189,9 @@ namespace RescueModV
 
 
             }
-            else if (LocationIndex == 2)
+            else if (Department == 2)
             {
-                if ((Mode == 1))
+                if ((Station == 1))
                 {
 
                     primaryModel = new Model(StringTable.GetString(3372));
@@ -245,7 +245,7 @@ namespace RescueModV
                     }
 
                 }
-                else if ((Mode == 2))
+                else if ((Station == 2))
                 {
 
                     primaryModel = new Model(StringTable.GetString(3372));
@@ -298,7 +298,7 @@ namespace RescueModV
                     }
 
                 }
-                else if ((Mode == 3))
+                else if ((Station == 3))
                 {
                     primaryModel = new Model(StringTable.GetString(3372));
 
@@ -354,9 +354,9 @@ namespace RescueModV
 
 
             }
-            else if (LocationIndex == 3)
+            else if (Department == 3)
             {
-                if ((Mode == 1))
+                if ((Station == 1))
                 {
                     primaryModel = new Model(StringTable.GetString(3391));
 
@@ -400,12 +400,12 @@ namespace RescueModV
         {
             Tick -= DrawOverlay;
 
-            IsPedsSpawned = false;
+            IsChoosing = false;
 
-            if (LocationIndex == 1)
+            if (Department == 1)
             {
 
-                if (Stage == 3)
+                if (Unit == 3)
                 {
 
                     Model playerModel = new Model(PedHash.Michael);
@@ -468,21 +468,21 @@ namespace RescueModV
 
 
             }
-            else if (LocationIndex == 2)
+            else if (Department == 2)
             {
 
-                if (Stage == 4)
+                if (Unit == 4)
                 {
 
-                    if (Mode == 1)
+                    if (Station == 1)
                     {
                         speechPrefix = StringTable.GetString(1373);
                     }
-                    else if (Mode == 2)
+                    else if (Station == 2)
                     {
                         speechPrefix = StringTable.GetString(3417);  
                     }
-                    else if (Mode == 3)
+                    else if (Station == 3)
                     {
                         speechPrefix = StringTable.GetString(3434);
                     }
@@ -490,23 +490,23 @@ namespace RescueModV
                     IsFailed = true;
 
                 }
-                else if (Stage == 5)
+                else if (Unit == 5)
                 {
                     speechPrefix = StringTable.GetString(3453);
                     
                     IsFailed = true;
                 }
-                else if (Stage == 8)
+                else if (Unit == 8)
                 {
-                    if (Mode == 1)
+                    if (Station == 1)
                     {
                         speechPrefix = StringTable.GetString(3476);
                     }
-                    else if (Mode == 2)
+                    else if (Station == 2)
                     {
                          speechPrefix = StringTable.GetString(3509);
                     }
-                    else if (Mode == 3)
+                    else if (Station == 3)
                     {
                         speechPrefix = StringTable.GetString(3542);
                     }
@@ -523,10 +523,10 @@ namespace RescueModV
             
 
             }
-            else if (LocationIndex == 3)
+            else if (Department == 3)
             {
 
-                if (Mode == 2)
+                if (Station == 2)
                 {
 
                     Model vehicleModel = new Model(StringTable.GetString(3404));
@@ -542,7 +542,7 @@ namespace RescueModV
                         ConvoyVehicles[1].PlaceOnGround();
 
                 }
-                else if (Mode == 3)
+                else if (Station == 3)
                 {
                     Model vehicleModel = new Model(StringTable.GetString(3404));
 
@@ -572,13 +572,13 @@ namespace RescueModV
 
             Game.Player.Character.IsVisible = true;
             
-            IsCutsceneActive = false;
+            IsChoosingUnit = false;
 
             CloseMenu();
 
             HasPremiumOption = true;
 
-            Game.Player.Character.SetIntoVehicle(ConvoyVehicles[HealthThreshold], VehicleSeat.Driver);
+            Game.Player.Character.SetIntoVehicle(ConvoyVehicles[SelectedOption], VehicleSeat.Driver);
 
             Notification notification = UI.Notify(StringTable.GetString(3627));
 

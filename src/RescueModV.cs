@@ -13,10 +13,10 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-		private int LocationIndex;
-		private int Mode;
-		private int Stage;
-		private int HealthThreshold;
+		private int Department;
+		private int Station;
+		private int Unit;
+		private int SelectedOption;
 		private int DelayTicks;
 		private int ScreenTicks;
 		private int CallCounter;
@@ -26,9 +26,9 @@ namespace RescueModV
 		private int lastIndex;
 		private int ReviveCount;
 
-		private float SpawnRadius;
-		private float SearchRadius;
-		private float MoveSpeed;
+		private float ViewX;
+		private float ViewY;
+		private float ViewZ;
 		private float pedHeading;
 		private float spawnX2;
 		private float spawnY2;
@@ -71,10 +71,10 @@ namespace RescueModV
 		private bool HasPremiumOption = false;
 		private bool IsCallPending = false;
 		private bool cleanupDone = false;
-		private bool IsPedsSpawned = false;
-		private bool IsBlipVisible = false;
-		private bool IsMenuOpen = false;
-		private bool IsCutsceneActive = false;
+		private bool IsChoosing = false;
+		private bool IsChoosingDepartment = false;
+		private bool IsChoosingStation = false;
+		private bool IsChoosingUnit = false;
 		private bool IsSecondaryMissionActive = false;
 		private bool IsGuardAlerted = false;
 		private bool pedKilled = false;
