@@ -27,7 +27,7 @@ namespace RescueModV
                 switch (val)
                 {
                     case 0:
-                        IsAlarmOn = true;
+                        IsAtSea = true;
                         ChooseRandomSpawn2();
                         break;
                     case 1:
@@ -64,9 +64,9 @@ namespace RescueModV
         {
             if (Game.Player.Character.IsInVehicle())
             {
-                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 125.0f) && !IsCallActive)
+                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 125.0f) && !IsSceneTriggered)
                 {
-                    IsCallActive = true;
+                    IsSceneTriggered = true;
                     Function.Call((Hash)0x56CEF0AC79073BDE, HealedPed, false);
                     HealedPed.SetIntoVehicle(HelicopterVehicle, VehicleSeat.Passenger);
                     Script.Wait(10);
@@ -75,7 +75,7 @@ namespace RescueModV
                     HealedPed.Task.GoTo(HelicopterVehicle.Position.Around(4.0f));
                     HelicopterVehicle.FreezePosition = false;
 
-                    if (IsAlarmOn)
+                    if (IsAtSea)
                     {
                         backupVehicle = World.CreateVehicle(new Model(StringTable.GetString(12042)), new Vector3(this.spawnX, this.spawnY, this.spawnZ).Around(120.0f));
                         Script.Wait(50);
@@ -90,9 +90,9 @@ namespace RescueModV
 
                 if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 95.0f))
                 {
-                    if (!cleanupDone)
+                    if (!HasArrived)
                     {
-                        cleanupDone = true;
+                        HasArrived = true;
                         this.Tick -= OnTickVehicleScene;
                         if (this.speechEnabled)
                         {

@@ -17,7 +17,7 @@ namespace RescueModV
             if (GunmanPed.Position.DistanceTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.30f, 0.0f))) < 0.1f)
             {
                 Tick -= UpdateBoardingSequence;
-                if (!pedKilled)
+                if (!IsVictimDead)
                 {
                     GunmanPed.Task.WanderAround();
                     Wait(800);
@@ -62,7 +62,7 @@ namespace RescueModV
 
         private void UpdateGetaway(Object sender, EventArgs e)
         {
-            if (!pedKilled)
+            if (!IsVictimDead)
             {
                 if (HealedPed.IsInVehicle())
                 {
@@ -102,7 +102,7 @@ namespace RescueModV
             GunmanPed = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
             GunmanPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
             GunmanPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
-            if (IsCallPending)
+            if (IsOnCall)
             {
                 DriverPed2.Task.DriveTo(backupVehicle, new Vector3(spawnX2, spawnY2, spawnZ2), 15.0f, 16.0f, 6);
             }
@@ -127,7 +127,7 @@ namespace RescueModV
                 item = new MenuButton(StringTable.GetString(4810));
                 item.Activated += OnAlertThree;
                 items.Add(item);
-                if (IsRewardPaid == false)
+                if (IsWearingTurnoutGear == false)
                 {
                     item = new MenuButton(StringTable.GetString(4831));
                     item.Activated += OnAlertFourA;
@@ -186,25 +186,25 @@ namespace RescueModV
                     case 1:
                         Game.Player.Character.Weapons.Give(WeaponHash.Hatchet, 10, true, true);
                         Game.Player.IgnoredByEveryone = true;
-                        ReviveCount = 1;
-                        IsSecondaryMissionActive = true;
+                        EquipmentInUse = 1;
+                        IsEquipmentOut = true;
                         break;
                     case 2:
                         Game.Player.Character.Weapons.Give(WeaponHash.FireExtinguisher, 1900000, true, true);
                         Game.Player.IgnoredByEveryone = true;
-                        ReviveCount = 2;
-                        IsSecondaryMissionActive = true;
+                        EquipmentInUse = 2;
+                        IsEquipmentOut = true;
                         break;
                     case 3:
-                        IsSecondaryMissionActive = true;
-                        ReviveCount = 3;
+                        IsEquipmentOut = true;
+                        EquipmentInUse = 3;
                         UI.ShowSubtitle(StringTable.GetString(4968), 5000);
                         break;
                     case 4:
-                        if (IsRewardPaid == false)
+                        if (IsWearingTurnoutGear == false)
                         {
-                            ReviveCount = 4;
-                            IsRewardPaid = true;
+                            EquipmentInUse = 4;
+                            IsWearingTurnoutGear = true;
                             if (Unit == 3)
                             {
                                 Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 21, 0, 2);
@@ -218,7 +218,7 @@ namespace RescueModV
                         }
                         else
                         {
-                            IsRewardPaid = false;
+                            IsWearingTurnoutGear = false;
                             if (Unit == 3)
                             {
                                 Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 0, 2);
@@ -240,14 +240,14 @@ namespace RescueModV
                 switch (option)
                 {
                     case 1:
-                        ReviveCount = 1;
+                        EquipmentInUse = 1;
                         break;
                     case 2:
                         propModel = new Model(StringTable.GetString(5071));
                         propModel.Request(2000);
-                        MissionProp = World.CreateProp(propModel, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(-0.05f, 1.20f, 0.0f)), true, true);
-                        ReviveCount = 2;
-                        IsSecondaryMissionActive = true;
+                        StretcherProp = World.CreateProp(propModel, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(-0.05f, 1.20f, 0.0f)), true, true);
+                        EquipmentInUse = 2;
+                        IsEquipmentOut = true;
                         Script.Wait(5);
                         Interval = 10;
                         Tick += OnPropTick;
@@ -275,7 +275,7 @@ namespace RescueModV
             var item = new MenuButton(StringTable.GetString(5092));
             item.Activated += OnLineThree;
             items.Add(item);
-            if (IsExtractionDone == false)
+            if (IsSearchlightOn == false)
             {
                 item = new MenuButton(StringTable.GetString(5105));
                 item.Activated += OnLineOneA;
@@ -286,7 +286,7 @@ namespace RescueModV
                 item.Activated += OnLineOneB;
                 items.Add(item);
             }
-            if (IsLoadingModel == false)
+            if (IsNightVisionOn == false)
             {
                 item = new MenuButton(StringTable.GetString(5177));
                 item.Activated += OnLineTwoA;
@@ -300,7 +300,7 @@ namespace RescueModV
             item = new MenuButton(StringTable.GetString(5261));
             item.Activated += OnLineFour;
             items.Add(item);
-            if (IsCameraSwitched)
+            if (IsFollowing)
             {
                 item = new MenuButton(StringTable.GetString(5284));
                 item.Activated += OnLineSixA;

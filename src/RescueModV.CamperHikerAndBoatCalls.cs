@@ -46,12 +46,12 @@ namespace RescueModV
                 int index = random.Next(10);
                 if (index < 5)
                 {
-                    pedKilled = true;
+                    IsVictimDead = true;
                     HealedPed.Health = 0;
                 }
                 else
                 {
-                    pedKilled = false;
+                    IsVictimDead = false;
                     HealedPed.Health = 10;
                 }
             }
@@ -60,7 +60,7 @@ namespace RescueModV
 
             if (Department == 2)
             {
-                IsDialogPlaying = true;
+                IsPoliceOnScene = true;
                 Model modelCruiser = new Model(StringTable.GetString(11494));
                 modelCruiser.Request(1000);
                 PoliceVehicle = World.CreateVehicle(modelCruiser, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
@@ -102,9 +102,9 @@ namespace RescueModV
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 60F)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true; if (Department == 2)
+                    IsSceneTriggered = true; if (Department == 2)
                     {
                         if (guardPed != null && guardPed.Exists())
                         {
@@ -118,9 +118,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 40F)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     this.Tick -= this.OnTickRescueScene;
                     if (speechEnabled)
                     {
@@ -160,19 +160,19 @@ namespace RescueModV
                 int index = random.Next(10);
                 if (index < 5)
                 {
-                    pedKilled = true;
+                    IsVictimDead = true;
                     HealedPed.Health = 0;
                 }
                 else
                 {
-                    pedKilled = false;
+                    IsVictimDead = false;
                     HealedPed.Health = 10;
                 }
             }
 
             if (Department == 2)
             {
-                IsDialogPlaying = true;
+                IsPoliceOnScene = true;
                 Model modelCruiser = new Model(StringTable.GetString(11494));
                 modelCruiser.Request(1000);
                 PoliceVehicle = World.CreateVehicle(modelCruiser, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
@@ -218,9 +218,9 @@ namespace RescueModV
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 60F)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true; if (Department == 2)
+                    IsSceneTriggered = true; if (Department == 2)
                     {
                         if (guardPed != null && guardPed.Exists())
                         {
@@ -234,9 +234,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 40F)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     this.Tick -= this.OnTickAlternateScene;
                     if (speechEnabled)
                     {
@@ -285,9 +285,9 @@ namespace RescueModV
             {
                 if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 125))
                 {
-                    if (!IsCallActive)
+                    if (!IsSceneTriggered)
                     {
-                        IsCallActive = true;
+                        IsSceneTriggered = true;
                         Function.Call((Hash)6255201556019755998L, HealedPed, false);
                         HealedPed.SetIntoVehicle(HelicopterVehicle, VehicleSeat.LeftRear);
                         Wait(5);
@@ -310,9 +310,9 @@ namespace RescueModV
 
                 if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 95F))
                 {
-                    if (!cleanupDone)
+                    if (!HasArrived)
                     {
-                        cleanupDone = true;
+                        HasArrived = true;
                         this.Tick -= this.OnTickVehicleScene;
                         if (speechEnabled)
                         {

@@ -16,7 +16,7 @@ namespace RescueModV
             HealthPanel.Items.Add(new UIRectangle(new Point(0, 0), new Size(310, 30), Color.FromArgb(235, 0, 0, 0)));
             HealthPanel.Items.Add(new UIText(StringTable.GetString(3805), new Point(155, 4), 0.5f, Color.WhiteSmoke, GTA.Font.Monospace, centered: true));
             HealthPanel.Items.Add(new UIRectangle(new Point(0, 30), new Size(310, 100), Color.FromArgb(235, 0, 106, 154)));
-            HealthPanel.Items.Add(new UIText(StringTable.GetString(3852) + PlayerName + StringTable.GetString(3869) + Cash + StringTable.GetString(3876), new Point(35, 45), 0.3f, Color.WhiteSmoke, GTA.Font.ChaletLondon, centered: false));
+            HealthPanel.Items.Add(new UIText(StringTable.GetString(3852) + PatientStatus + StringTable.GetString(3869) + Cash + StringTable.GetString(3876), new Point(35, 45), 0.3f, Color.WhiteSmoke, GTA.Font.ChaletLondon, centered: false));
             HealthPanel.Items.Add(new UIRectangle(new Point(90, 100), new Size(212, 22), Color.FromArgb(255, 255, 255, 255)));
             HealthPanel.Items.Add(new UIRectangle(new Point(92, 102), new Size(HealthBarWidth, 18), Color.FromArgb(255, 255, 0, 0)));
             HealthPanel.Items.Add(new UIText(HealedPed.Health + StringTable.GetString(3883), new Point(190, 103), 0.3f, Color.Black, GTA.Font.ChaletLondon, centered: false));
@@ -27,10 +27,10 @@ namespace RescueModV
 
         private void OnHealingTick(Object sender, EventArgs e)
         {
-            if (IsGuardAlerted == true)
+            if (IsTreating == true)
             {
                 HealthPanel.Draw();
-                if (pedKilled == false)
+                if (IsVictimDead == false)
                 {
                     if (HealTickCounter == 100)
                     {
@@ -53,10 +53,10 @@ namespace RescueModV
             CloseMenu();
             List<IMenuItem> items = new List<IMenuItem>();
 
-            var Mulai_Misi = new MenuButton(HasPremiumOption == false ? StringTable.GetString(3888) : StringTable.GetString(3919), StringTable.GetString(3952));
+            var Mulai_Misi = new MenuButton(IsAvailable == false ? StringTable.GetString(3888) : StringTable.GetString(3919), StringTable.GetString(3952));
             Mulai_Misi.Activated += OnEndMission;
             items.Add(Mulai_Misi);
-            if (IsCallPending == false)
+            if (IsOnCall == false)
             {
                 var Poison = new MenuButton(StringTable.GetString(3997));
                 Poison.Activated += OnStartPursuit;
@@ -73,7 +73,7 @@ namespace RescueModV
             items.Add(hapus_Korban);
             if (Department == 1 | Department == 2)
             {
-                if (IsSecondaryMissionActive == false) {
+                if (IsEquipmentOut == false) {
                     var Kacamata = new MenuButton(StringTable.GetString(4154));
                     Kacamata.Activated += OnReleaseRoutes;
                     items.Add(Kacamata);
@@ -93,7 +93,7 @@ namespace RescueModV
                 Lampu.Activated += OnClearWanted;
                 items.Add(Lampu);
             }
-            if (IsWaveComplete == true)
+            if (IsPilotFlying == true)
             {
                 var Idents = new MenuButton(StringTable.GetString(4264));
                 Idents.Activated += OnLineFive;
@@ -124,15 +124,15 @@ namespace RescueModV
         {
             IsChoosing = false;
             CloseMenu();
-            IsSecondaryMissionActive = false;
-            if ((MissionProp != null) && (MissionProp.Exists()))
+            IsEquipmentOut = false;
+            if ((StretcherProp != null) && (StretcherProp.Exists()))
             {
-                MissionProp.Delete();
+                StretcherProp.Delete();
             }
             GTA.Game.Player.Character.Weapons.RemoveAll();
-            if (IsNotificationShown == true)
+            if (IsVictimOnStretcher == true)
             {
-                IsNotificationShown = false;
+                IsVictimOnStretcher = false;
                 if ((HealedPed != null) && (HealedPed.Exists()))
                 {
                     HealedPed.SetIntoVehicle(GTA.Game.Player.LastVehicle, VehicleSeat.LeftRear);
@@ -214,7 +214,7 @@ namespace RescueModV
             }
 
             CloseMenu();
-            IsMissionSpawned = true;
+            IsBackupCalled = true;
         }
 
         private void SpawnBackupVehicle(Model model)
@@ -244,7 +244,7 @@ namespace RescueModV
 
         private void SendBackupToScene(int callerLineId, int playerLineId)
         {
-            if (IsCallPending)
+            if (IsOnCall)
             {
                 DriveTargetPosition = new Vector3(spawnX2, spawnY2, spawnZ2);
                 if (speechEnabled)

@@ -16,8 +16,8 @@ namespace RescueModV {
 	public partial class RescueModV : Script {
 		private void RunRescueSequence(object sender, EventArgs e) {
 			if(Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 20f) {
-				if(!IsCallActive) {
-					IsCallActive = true;
+				if(!IsSceneTriggered) {
+					IsSceneTriggered = true;
 					
 					var pos = new Vector3(spawnX, spawnY, spawnZ);
 					
@@ -152,8 +152,8 @@ namespace RescueModV {
 			}
 			
 			if(Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13f) {
-				if(!cleanupDone) {
-					cleanupDone = true;
+				if(!HasArrived) {
+					HasArrived = true;
 					this.Tick -= RunRescueSequence;
 					targetBlip.Remove();
 					if(speechEnabled) {

@@ -18,9 +18,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 20f)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true;
+                    IsSceneTriggered = true;
                     Vector3 ua = new Vector3(spawnX, spawnY, spawnZ);
                     Function.Call((Hash)explosionHash, ua.X, ua.Y, ua.Z, 28, 395, false, false, false);
                     Function.Call((Hash)fireHash, ua.X, ua.Y, ua.Z, 20000, true);
@@ -113,9 +113,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13f)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
 
                     Tick -= OnTick5;
                     targetBlip.Remove();

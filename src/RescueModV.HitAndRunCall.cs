@@ -16,12 +16,12 @@ namespace RescueModV
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 55)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true;
-                    if (IsTimerExpired | IsDialogPlaying)
+                    IsSceneTriggered = true;
+                    if (IsFireCrewOnScene | IsPoliceOnScene)
                     {
-                        if (IsDialogPlaying)
+                        if (IsPoliceOnScene)
                         {
                             if (guardPed != null && guardPed.Exists())
                             {
@@ -52,9 +52,9 @@ namespace RescueModV
             }
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     Tick -= UpdateApproach;
                     targetBlip.Remove();
                     if (speechEnabled)
@@ -122,12 +122,12 @@ namespace RescueModV
                 var rd = random.Next(10);
                 if (rd < 5)
                 {
-                    pedKilled = true;
+                    IsVictimDead = true;
                     HealedPed.Health = 0;
                 }
                 else
                 {
-                    pedKilled = false;
+                    IsVictimDead = false;
                     HealedPed.Health = 20;
                 }
             }
@@ -135,7 +135,7 @@ namespace RescueModV
             if (d0 < 5)
             {
                 ChooseMessage(0);
-                IsDialogPlaying = true;
+                IsPoliceOnScene = true;
                 var mod = new GTA.Model(vehicleModelName);
                 var loaded = mod.Request(1000);
                 if (mod.IsInCdImage && mod.IsValid)
@@ -173,7 +173,7 @@ namespace RescueModV
             }
             else
             {
-                IsDialogPlaying = false;
+                IsPoliceOnScene = false;
                 ReasonText = StringTable.GetString(11114);
             }
             TitleText = StringTable.GetString(11147);
@@ -191,11 +191,11 @@ namespace RescueModV
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 190)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
                     Tick -= UpdateStandby;
-                    IsCallActive = true;
-                    if (IsDialogPlaying)
+                    IsSceneTriggered = true;
+                    if (IsPoliceOnScene)
                     {
                         if (guardPed != null && guardPed.Exists())
                         {
@@ -229,7 +229,7 @@ namespace RescueModV
 
         void UpdateDriverEscape(object sender, EventArgs e)
         {
-            if (!HasPendingWait)
+            if (!HasPoliceBackupArrived)
             {
                 if (DriverPed2 != null && DriverPed2.Exists())
                 {
@@ -237,7 +237,7 @@ namespace RescueModV
                     {
                         if (DriverPed2.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 23)
                         {
-                            HasPendingWait = true;
+                            HasPoliceBackupArrived = true;
                             GunmanPed.Task.LeaveVehicle();
                             Script.Wait(150);
                             GunmanPed.Task.GoTo(HealedPed.Position.Around(3f));
@@ -256,9 +256,9 @@ namespace RescueModV
             }
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     Tick -= UpdateDriverEscape;
                     targetBlip.Remove();
                     if (speechEnabled)

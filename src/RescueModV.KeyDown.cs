@@ -11,18 +11,18 @@ namespace RescueModV
         {
             if (e.KeyCode == SpawnKey)
             {
-                if (IsMissionActive)
+                if (IsOnDuty)
                 {
-                    IsMissionActive = false;
-                    HasPremiumOption = false;
-                    IsCallPending = false;
+                    IsOnDuty = false;
+                    IsAvailable = false;
+                    IsOnCall = false;
                     UI.ShowSubtitle(Resources.StringTable.GetString(1), 5000);
                     Tick -= OnTick;
                 }
                 else
                 {
-                    IsMissionActive = true;
-                    IsFailed = false;
+                    IsOnDuty = true;
+                    CarriesPatients = false;
                     IsChoosing = true;
                     IsChoosingDepartment = true;
                     SelectedOption = 1;
@@ -35,7 +35,7 @@ namespace RescueModV
 
             if (e.KeyCode == InteractKey)
             {
-                if (IsMissionActive)
+                if (IsOnDuty)
                 {
                     if (IsInfoShown)
                     {
@@ -52,16 +52,16 @@ namespace RescueModV
 
             if (e.KeyCode == CallKey)
             {
-                if (IsMissionActive)
+                if (IsOnDuty)
                 {
                     if (!Game.Player.Character.IsInVehicle())
                     {
-                        if (!IsGuardAlerted)
+                        if (!IsTreating)
                         {
                             UI.ShowSubtitle(Resources.StringTable.GetString(183), 5000);
-                            if (IsTimerExpired | IsDialogPlaying)
+                            if (IsFireCrewOnScene | IsPoliceOnScene)
                             {
-                                if (IsDialogPlaying)
+                                if (IsPoliceOnScene)
                                 {
                                     if (guardPed != null && guardPed.Exists())
                                     {
@@ -89,57 +89,57 @@ namespace RescueModV
                                 IsInfoShown = false;
                                 Tick -= DrawInfoPanel;
                             }
-                            if (!pedKilled)
+                            if (!IsVictimDead)
                             {
                                 if (HealedPed.Health == 10)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(347);
+                                    PatientStatus = Resources.StringTable.GetString(347);
                                     HealthBarWidth = 12;
                                 }
                                 else if (HealedPed.Health == 20)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(347);
+                                    PatientStatus = Resources.StringTable.GetString(347);
                                     HealthBarWidth = 22;
                                 }
                                 else if (HealedPed.Health == 30)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(374);
+                                    PatientStatus = Resources.StringTable.GetString(374);
                                     HealthBarWidth = 33;
                                 }
                                 else if (HealedPed.Health == 40)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(374);
+                                    PatientStatus = Resources.StringTable.GetString(374);
                                     HealthBarWidth = 44;
                                 }
                                 else if (HealedPed.Health == 50)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(374);
+                                    PatientStatus = Resources.StringTable.GetString(374);
                                     HealthBarWidth = 55;
                                 }
                                 else if (HealedPed.Health == 60)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(374);
+                                    PatientStatus = Resources.StringTable.GetString(374);
                                     HealthBarWidth = 65;
                                 }
                                 else if (HealedPed.Health == 70)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(391);
+                                    PatientStatus = Resources.StringTable.GetString(391);
                                     HealthBarWidth = 77;
                                 }
                                 else if (HealedPed.Health == 80)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(404);
+                                    PatientStatus = Resources.StringTable.GetString(404);
                                     HealthBarWidth = 88;
                                 }
                                 else if (HealedPed.Health == 90)
                                 {
-                                    PlayerName = Resources.StringTable.GetString(404);
+                                    PatientStatus = Resources.StringTable.GetString(404);
                                     HealthBarWidth = 100;
                                 }
                             }
                             else
                             {
-                                PlayerName = Resources.StringTable.GetString(443);
+                                PatientStatus = Resources.StringTable.GetString(443);
                                 HealthBarWidth = 0;
                             }
                             if (HealedPed.Health < 10)
@@ -166,8 +166,8 @@ namespace RescueModV
                             Script.Wait(900);
                             Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(452), Resources.StringTable.GetString(565), 6, -1, true, 6);
                             UI.ShowSubtitle(Resources.StringTable.GetString(602), 5000);
-                            IsGuardAlerted = true;
-                            if (!IsFailed)
+                            IsTreating = true;
+                            if (!CarriesPatients)
                             {
                                 Script.Wait(3500);
                                 SpawnScenario(3);
@@ -181,24 +181,24 @@ namespace RescueModV
                 }
             }
 
-            if (IsGuardAlerted)
+            if (IsTreating)
             {
                 if (e.KeyCode == Keys.Space)
                 {
-                    if (IsCutsceneRunning == false)
+                    if (IsDoingCpr == false)
                     {
-                        IsCutsceneRunning = true;
+                        IsDoingCpr = true;
                         Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(845), Resources.StringTable.GetString(892), 6, 900, true, 6f);
                         Script.Wait(900);
                         Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(452), Resources.StringTable.GetString(565), 6, -1, true, 6);
 
-                        IsCutsceneRunning = false;
+                        IsDoingCpr = false;
                     }
                 }
 
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (pedKilled)
+                    if (IsVictimDead)
                     {
                         Game.Player.Character.Task.PlayAnimation(Resources.StringTable.GetString(845), Resources.StringTable.GetString(919), 6, 19500, true, 6);
                         Script.Wait(19500);
@@ -209,11 +209,11 @@ namespace RescueModV
                         HealedPed.Task.PlayAnimation(Resources.StringTable.GetString(959), Resources.StringTable.GetString(936), 6, 26500, true, 6);
                         Script.Wait(26500);
                     }
-                    IsGuardAlerted = false;
+                    IsTreating = false;
                     Tick -= OnHealingTick;
-                    if (!pedKilled)
+                    if (!IsVictimDead)
                     {
-                        if (IsFailed)
+                        if (CarriesPatients)
                         {
                             if (Department != 3)
                             {
@@ -232,9 +232,9 @@ namespace RescueModV
                 }
             }
 
-            if (e.KeyCode == ReviveKey)
+            if (e.KeyCode == MenuKey)
             {
-                if (IsMissionActive)
+                if (IsOnDuty)
                 {
                     IsMainMenuOpen = true;
                     BuildMainMenu();
@@ -367,7 +367,7 @@ namespace RescueModV
                                 if (SelectedOption == 1)
                                 {
                                     Unit = 6;
-                                    IsFailed = true;
+                                    CarriesPatients = true;
                                     speechPrefix = Resources.StringTable.GetString(1571);
                                     Model bib1 = new Model(Resources.StringTable.GetString(1590));
                                     bool jd = bib1.Request(1000);
@@ -420,13 +420,13 @@ namespace RescueModV
                 }
             }
 
-            if (IsSecondaryMissionActive)
+            if (IsEquipmentOut)
             {
                 if (e.KeyCode == Keys.MButton)
                 {
                     if (Department == 1)
                     {
-                        if (ReviveCount == 3)
+                        if (EquipmentInUse == 3)
                         {
                             Model addStimulant1 = new Model(Resources.StringTable.GetString(1685));
                             addStimulant1.Request(2000);
@@ -437,11 +437,11 @@ namespace RescueModV
                     }
                     else if (Department == 2)
                     {
-                        if (ReviveCount == 2)
+                        if (EquipmentInUse == 2)
                         {
-                            if (IsNotificationShown == false)
+                            if (IsVictimOnStretcher == false)
                             {
-                                IsNotificationShown = true;
+                                IsVictimOnStretcher = true;
                             }
                         }
                     }

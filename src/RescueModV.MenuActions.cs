@@ -22,43 +22,43 @@ namespace RescueModV
             {
                 // Searchlight ON/OFF
                 case 1:
-                    if (!IsExtractionDone)
+                    if (!IsSearchlightOn)
                     {
-                        IsExtractionDone = true;
+                        IsSearchlightOn = true;
                         Function.Call(Hash.SET_VEHICLE_SEARCHLIGHT, Game.Player.Character.CurrentVehicle, true, true);
                         Function.Call(Hash.SET_VEHICLE_LIGHT_MULTIPLIER, Game.Player.Character.CurrentVehicle, 8);
                     }
                     else
                     {
-                        IsExtractionDone = false;
+                        IsSearchlightOn = false;
                         Game.Player.Character.CurrentVehicle.SearchLightOn = false;
                     }
                     break;
                 // Nightvision ON/OFF
                 case 2:
-                    if (!IsLoadingModel)
+                    if (!IsNightVisionOn)
                     {
-                        IsLoadingModel = true;
+                        IsNightVisionOn = true;
                         Game.Nightvision = true;
                     }
                     else
                     {
-                        IsLoadingModel = false;
+                        IsNightVisionOn = false;
                         Game.Nightvision = false;
                     }
                     break;
                 // Freeze vehicle ON/OFF
                 case 3:
-                    if (!IsWeaponDrawn)
+                    if (!IsHovering)
                     {
-                        IsWeaponDrawn = true;
+                        IsHovering = true;
                         Game.Player.Character.CurrentVehicle.FreezePosition = true;
                         Tick += UpdateSpotlight;
                     }
                     else
                     {
                         Tick -= UpdateSpotlight;
-                        IsWeaponDrawn = false;
+                        IsHovering = false;
                         Game.Player.Character.CurrentVehicle.FreezePosition = false;
                     }
                     break;
@@ -67,31 +67,31 @@ namespace RescueModV
                     Game.Player.Character.CurrentVehicle.FreezePosition = true;
                     Game.Player.Character.SetIntoVehicle(Game.Player.Character.CurrentVehicle, VehicleSeat.LeftRear);
                     Script.Wait(5);
-                    if (ReporterPed != null && ReporterPed.Exists())
+                    if (PilotPed != null && PilotPed.Exists())
                     {
-                        ReporterPed.SetIntoVehicle(ReporterPed.CurrentVehicle, VehicleSeat.Driver);
+                        PilotPed.SetIntoVehicle(PilotPed.CurrentVehicle, VehicleSeat.Driver);
                     }
                     else
                     {
-                        ReporterPed = Game.Player.Character.CurrentVehicle.CreatePedOnSeat(VehicleSeat.Driver, new Model(StringTable.GetString(1590)));
+                        PilotPed = Game.Player.Character.CurrentVehicle.CreatePedOnSeat(VehicleSeat.Driver, new Model(StringTable.GetString(1590)));
                     }
                     Script.Wait(30);
                     Game.Player.Character.CurrentVehicle.FreezePosition = false;
-                    ReporterPed.Task.DriveTo(Game.Player.Character.CurrentVehicle, Game.Player.Character.CurrentVehicle.Position.Around(0.1f), 0.1f, 1f);
-                    Function.Call((Hash)0xFC545A9F0626E3B6, ReporterPed, ReporterPed.CurrentVehicle, HealedPed, 3, 6, 400);
+                    PilotPed.Task.DriveTo(Game.Player.Character.CurrentVehicle, Game.Player.Character.CurrentVehicle.Position.Around(0.1f), 0.1f, 1f);
+                    Function.Call((Hash)0xFC545A9F0626E3B6, PilotPed, PilotPed.CurrentVehicle, HealedPed, 3, 6, 400);
                     Script.Wait(10);
                     Function.Call((Hash)0x09693B0312F91649, Game.Player.Character, World.GetGroundHeight(Game.Player.Character.Position));
-                    IsWaveComplete = true;
+                    IsPilotFlying = true;
                     break;
                 // Take the pilot's seat
                 case 5:
-                    IsWaveComplete = false;
-                    if (ReporterPed != null && ReporterPed.Exists())
+                    IsPilotFlying = false;
+                    if (PilotPed != null && PilotPed.Exists())
                     {
-                        ReporterPed.SetIntoVehicle(ReporterPed.CurrentVehicle, VehicleSeat.Passenger);
+                        PilotPed.SetIntoVehicle(PilotPed.CurrentVehicle, VehicleSeat.Passenger);
                     }
                     Script.Wait(5);
-                    Game.Player.Character.SetIntoVehicle(ReporterPed.CurrentVehicle, VehicleSeat.Driver);
+                    Game.Player.Character.SetIntoVehicle(PilotPed.CurrentVehicle, VehicleSeat.Driver);
                     Script.Wait(5);
                     if (HealedPed != null && HealedPed.Exists())
                     {
@@ -106,7 +106,7 @@ namespace RescueModV
                     targetBlip = World.CreateBlip(new Vector3(spawnX, spawnY, spawnZ), 2f);
                     targetBlip.Color = BlipColor.White;
                     targetBlip.ShowRoute = true;
-                    cleanupDone = false;
+                    HasArrived = false;
                     if (speechEnabled)
                     {
                         TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(5387));
@@ -117,14 +117,14 @@ namespace RescueModV
                     break;
                 // Follow ON/OFF
                 case 6:
-                    if (IsCameraSwitched)
+                    if (IsFollowing)
                     {
-                        IsCameraSwitched = false;
+                        IsFollowing = false;
                         Game.Player.Character.Task.ClearAll();
                     }
                     else
                     {
-                        IsCameraSwitched = true;
+                        IsFollowing = true;
                         Function.Call((Hash)0xFC545A9F0626E3B6, Game.Player.Character, Game.Player.Character.CurrentVehicle, HealedPed, 3, 6, 350);
                     }
                     break;
@@ -149,7 +149,7 @@ namespace RescueModV
                     if (ped == HealedPed)
                         continue;
                 }
-                if (IsTimerExpired)
+                if (IsFireCrewOnScene)
                 {
                     if (ped == CaptorPed)
                         continue;
@@ -160,7 +160,7 @@ namespace RescueModV
                     if (ped == DriverPed)
                         continue;
                 }
-                if (IsDialogPlaying)
+                if (IsPoliceOnScene)
                 {
                     if (ped == guardPed)
                         continue;
@@ -177,16 +177,16 @@ namespace RescueModV
         private void ToggleMode()
         {
             CloseMenu();
-            if (HasPremiumOption)
+            if (IsAvailable)
             {
-                HasPremiumOption = false;
+                IsAvailable = false;
                 IsMainMenuOpen = false;
                 CloseMenu();
                 UI.ShowSubtitle(StringTable.GetString(5482), 4000);
             }
             else
             {
-                HasPremiumOption = true;
+                IsAvailable = true;
                 IsMainMenuOpen = false;
                 CloseMenu();
                 UI.ShowSubtitle(StringTable.GetString(5555), 4000);
@@ -222,7 +222,7 @@ namespace RescueModV
         private void StartMission2()
         {
             CloseMenu();
-            cleanupDone = false;
+            HasArrived = false;
             if (Station == 1)
             {
                 spawnX = -454.396f;
@@ -271,9 +271,9 @@ namespace RescueModV
             Function.Call((Hash)0x0134F0835AB6BFCB, 14, spawnX, spawnY, spawnZ + 1, spawnX, spawnY, spawnZ + 1, 3f, 255, 255, 255, 90, 0);
             if (Game.Player.Character.IsInRangeOf(new Vector3(spawnX, spawnY, spawnZ), 6f))
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     targetBlip.Remove();
                     Tick -= OnMissionTick;
                     Function.Call((Hash)0xF5ED37F54CD4D52E);
@@ -286,18 +286,18 @@ namespace RescueModV
         // Update the carried prop
         private void OnPropTick(object sender, EventArgs e)
         {
-            if (IsNotificationShown)
+            if (IsVictimOnStretcher)
             {
                 HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6f, -1, true, 6f);
-                HealedPed.Heading = MissionProp.Heading - 185f;
-                HealedPed.Position = MissionProp.GetOffsetInWorldCoords(new Vector3(-0.14f, 0.04f, 0.264f));
+                HealedPed.Heading = StretcherProp.Heading - 185f;
+                HealedPed.Position = StretcherProp.GetOffsetInWorldCoords(new Vector3(-0.14f, 0.04f, 0.264f));
             }
             
             // Copy the player's heading and position and apply it to the prop
-            if (MissionProp != null && MissionProp.Exists())
+            if (StretcherProp != null && StretcherProp.Exists())
             {
-                MissionProp.Heading = Game.Player.Character.Heading;
-                MissionProp.Position = Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 1.67f, -0.5f));
+                StretcherProp.Heading = Game.Player.Character.Heading;
+                StretcherProp.Position = Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 1.67f, -0.5f));
             }
         }
     }

@@ -37,19 +37,19 @@ namespace RescueModV
                 int isTherePed = random.Next(10);
                 if (isTherePed < 5)
                 {
-                    pedKilled = true;
+                    IsVictimDead = true;
                     HealedPed.Health = 0;
                 }
                 else
                 {
-                    pedKilled = false;
+                    IsVictimDead = false;
                     HealedPed.Health = 10;
                 }
             }
             if (Department == 2)
             {
-                IsDialogPlaying = true;
-                IsTimerExpired = true;
+                IsPoliceOnScene = true;
+                IsFireCrewOnScene = true;
                 ChooseMessage(0);
                 Model repModel = new Model(vehicleModelName);
                 repModel.Request(1000);
@@ -63,7 +63,7 @@ namespace RescueModV
                     PoliceVehicle.RightIndicatorLightOn = true;
                 }
 
-                IsTimerExpired = true;
+                IsFireCrewOnScene = true;
                 Model truckModel = new Model(StringTable.GetString(3346));
                 truckModel.Request(1000);
                 if (truckModel.IsInCdImage && truckModel.IsValid)
@@ -111,7 +111,7 @@ namespace RescueModV
             else
             {
                 ChooseMessage(0);
-                IsDialogPlaying = true;
+                IsPoliceOnScene = true;
                 Model repModel = new Model(vehicleModelName);
                 repModel.Request(1000);
                 if (repModel.IsInCdImage && repModel.IsValid)
@@ -165,9 +165,9 @@ namespace RescueModV
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 65)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true;
+                    IsSceneTriggered = true;
 
                     HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6, -1, true, 6);
                     HealedPed.AlwaysKeepTask = true;
@@ -179,7 +179,7 @@ namespace RescueModV
                     HealedPed.Position = new Vector3(HealedPed.Position.X, HealedPed.Position.Y, Cel);
                     Script.Wait(5);
                     HealedPed.FreezePosition = true;
-                    if (IsTimerExpired || IsDialogPlaying)
+                    if (IsFireCrewOnScene || IsPoliceOnScene)
                     {
                         if (Department == 2)
                         {
@@ -217,9 +217,9 @@ namespace RescueModV
             }
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     this.Tick -= new System.EventHandler(this.OnTick4);
                     targetBlip.Remove();
                     if (speechEnabled)

@@ -31,7 +31,7 @@ namespace RescueModV
         private void OnTick(object sender, EventArgs e)
         {
             TopContainer.Draw();
-            if (HasPremiumOption && !IsCallPending)
+            if (IsAvailable && !IsOnCall)
             {
                 int num = random.Next(2000);
                 if (num < 6)

@@ -16,14 +16,14 @@ namespace RescueModV
         void ResetScene()
         {
             CloseMenu();
-            IsCallPending = false;
-            HasPremiumOption = true;
-            cleanupDone = false;
-            IsCallActive = false;
+            IsOnCall = false;
+            IsAvailable = true;
+            HasArrived = false;
+            IsSceneTriggered = false;
             IsInfoShown = false;
-            IsMissionSpawned = false;
-            HasPendingWait = false;
-            IsAlarmOn = false;
+            IsBackupCalled = false;
+            HasPoliceBackupArrived = false;
+            IsAtSea = false;
             Tick -= DrawInfoPanel;
             Tick -= UpdateApproach;
             Tick -= UpdateStandby;
@@ -55,9 +55,9 @@ namespace RescueModV
                 {
                     HelicopterVehicle.MarkAsNoLongerNeeded();
                 }
-                if (IsTimerExpired | IsDialogPlaying)
+                if (IsFireCrewOnScene | IsPoliceOnScene)
                 {
-                    if (IsTimerExpired)
+                    if (IsFireCrewOnScene)
                     {
                         if (DriverPed != null && DriverPed.Exists())
                         {
@@ -90,7 +90,7 @@ namespace RescueModV
                             CaptorPed.Task.DriveTo(ExtraVehicle, Game.Player.Character.Position.Around(550.0f), 10f, 25f, 1);
                         }
                     }
-                    if (IsDialogPlaying)
+                    if (IsPoliceOnScene)
                     {
                         if (ArmedPedA != null && ArmedPedA.Exists())
                         {
@@ -199,12 +199,12 @@ namespace RescueModV
                 var i = random.Next(10);
                 if (i < 5)
                 {
-                    pedKilled = true;
+                    IsVictimDead = true;
                     HealedPed.Health = 0;
                 }
                 else
                 {
-                    pedKilled = false;
+                    IsVictimDead = false;
                     HealedPed.Health = 10;
                 }
             }
@@ -215,7 +215,7 @@ namespace RescueModV
                 {
                     if (Department == 2)
                     {
-                        IsTimerExpired = true;
+                        IsFireCrewOnScene = true;
                         Model vehicleModel = new Model(StringTable.GetString(3346));
                         vehicleModel.Request(1000);
                         if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
@@ -248,7 +248,7 @@ namespace RescueModV
                     else
                     {
                         ChooseMessage(0);
-                        IsDialogPlaying = true;
+                        IsPoliceOnScene = true;
                         Model vehicleModel = new Model(vehicleModelName);
                         vehicleModel.Request(1000);
                         if (vehicleModel.IsInCdImage && vehicleModel.IsValid)

@@ -347,24 +347,24 @@ namespace RescueModV
     }
     private void RunRescueLoop()
     {
-      if (IsMissionActive)
+      if (IsOnDuty)
       {
-        if (HasPremiumOption && IsCallPending == false)
+        if (IsAvailable && IsOnCall == false)
         {
-          IsCallPending = true;
-          HasPremiumOption = false;
+          IsOnCall = true;
+          IsAvailable = false;
           if (Unit == 1)
           {
-            ScreenTicks = random.Next(7);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(7);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(7);
+              CallChoice = random.Next(7);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 SpawnScenario();
@@ -391,16 +391,16 @@ namespace RescueModV
           }
           else if (Unit == 2)
           {
-            ScreenTicks = random.Next(4);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(4);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(4);
+              CallChoice = random.Next(4);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 StartAlternateScenario();
@@ -418,16 +418,16 @@ namespace RescueModV
           }
           else if (Unit == 3)
           {
-            ScreenTicks = random.Next(5);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(5);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(5);
+              CallChoice = random.Next(5);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 StartAlternateScenario();
@@ -448,16 +448,16 @@ namespace RescueModV
           }
           else if (Unit == 4)
           {
-            ScreenTicks = random.Next(3);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(3);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(3);
+              CallChoice = random.Next(3);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 SpawnScenario();
@@ -472,16 +472,16 @@ namespace RescueModV
           }
           else if (Unit == 5)
           {
-            ScreenTicks = random.Next(2);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(2);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(2);
+              CallChoice = random.Next(2);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 SpawnScenario();
@@ -493,16 +493,16 @@ namespace RescueModV
           }
           else if (Unit == 6)
           {
-            ScreenTicks = random.Next(2);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(2);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(2);
+              CallChoice = random.Next(2);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 StartMission();
@@ -514,16 +514,16 @@ namespace RescueModV
           }
           else if (Unit == 7)
           {
-            ScreenTicks = random.Next(1);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(1);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(1);
+              CallChoice = random.Next(1);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 SpawnScenario();
@@ -532,16 +532,16 @@ namespace RescueModV
           }
           else if (Unit == 8)
           {
-            ScreenTicks = random.Next(3);
-            if (ScreenTicks == DelayTicks)
+            CallChoice = random.Next(3);
+            if (CallChoice == LastCallChoice)
             {
-              ScreenTicks = random.Next(3);
+              CallChoice = random.Next(3);
             }
             else
             {
-              DelayTicks = ScreenTicks;
+              LastCallChoice = CallChoice;
             }
-            switch (ScreenTicks)
+            switch (CallChoice)
             {
               case 0:
                 SpawnScenario();

@@ -12,9 +12,9 @@ namespace RescueModV
         void OnTick2(object sender, EventArgs e)
         {
             var distance2 = Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2));
-            if (distance2 < 20 && !IsCallActive)
+            if (distance2 < 20 && !IsSceneTriggered)
             {
-                IsCallActive = true;
+                IsSceneTriggered = true;
                 if (random.Next(10) < 7)
                 {
                     Vector3 lo = new Vector3(spawnX, spawnY, spawnZ);
@@ -98,9 +98,9 @@ namespace RescueModV
                 }
             }
             distance2 = Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2));
-            if (distance2 < 13 && !cleanupDone)
+            if (distance2 < 13 && !HasArrived)
             {
-                cleanupDone = true;
+                HasArrived = true;
                 Tick -= OnTick2;
                 targetBlip.Remove();
                 if (speechEnabled == true)

@@ -487,14 +487,14 @@ namespace RescueModV
                         speechPrefix = StringTable.GetString(3434);
                     }
 
-                    IsFailed = true;
+                    CarriesPatients = true;
 
                 }
                 else if (Unit == 5)
                 {
                     speechPrefix = StringTable.GetString(3453);
                     
-                    IsFailed = true;
+                    CarriesPatients = true;
                 }
                 else if (Unit == 8)
                 {
@@ -576,7 +576,7 @@ namespace RescueModV
 
             CloseMenu();
 
-            HasPremiumOption = true;
+            IsAvailable = true;
 
             Game.Player.Character.SetIntoVehicle(ConvoyVehicles[SelectedOption], VehicleSeat.Driver);
 

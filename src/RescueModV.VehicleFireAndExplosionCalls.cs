@@ -83,9 +83,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 30.0f)
             {
-                if (!IsCallActive)
+                if (!IsSceneTriggered)
                 {
-                    IsCallActive = true;
+                    IsSceneTriggered = true;
                     Vector3 Camera1 = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
                     Function.Call(Hash.ADD_EXPLOSION, Camera1.X, Camera1.Y, Camera1.Z, 23, 30, false, false, false);
                     Function.Call(Hash.START_SCRIPT_FIRE, Camera1.X, Camera1.Y, Camera1.Z, 3500, true);
@@ -97,9 +97,9 @@ namespace RescueModV
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13.0f)
             {
-                if (!cleanupDone)
+                if (!HasArrived)
                 {
-                    cleanupDone = true;
+                    HasArrived = true;
                     Tick -= OnScenarioTick;
                     targetBlip.Remove();
                     if (speechEnabled)
@@ -131,7 +131,7 @@ namespace RescueModV
             CallInfo();
             Tick += OnTick5;
             Interval = 10;
-            IsDialogPlaying = true;
+            IsPoliceOnScene = true;
 
             var July = Resources.StringTable.GetString(0x2CE6);
             var ModelName2 = new Model(July);

@@ -17,14 +17,14 @@ namespace RescueModV
 		private int Station;
 		private int Unit;
 		private int SelectedOption;
-		private int DelayTicks;
-		private int ScreenTicks;
+		private int LastCallChoice;
+		private int CallChoice;
 		private int CallCounter;
 		private int HealthBarWidth;
 		private int HealTickCounter;
 		private int Cash;
 		private int lastIndex;
-		private int ReviveCount;
+		private int EquipmentInUse;
 
 		private float ViewX;
 		private float ViewY;
@@ -40,7 +40,7 @@ namespace RescueModV
 
 		private Keys SpawnKey;
 		private Keys CallKey;
-		private Keys ReviveKey;
+		private Keys MenuKey;
 		private Keys InteractKey;
 
 		private Menu MainMenu;
@@ -58,50 +58,50 @@ namespace RescueModV
 		private Ped GunmanPed;
 		private Ped AttackerPed;
 		private Ped BystanderPed;
-		private Ped ReporterPed;
+		private Ped PilotPed;
 
 		//Blip related properties
 		private Blip targetBlip;
 
-		private Prop MissionProp;
+		private Prop StretcherProp;
 		private Vector3 DriveTargetPosition;
 
-		private bool IsMissionActive = false;
+		private bool IsOnDuty = false;
 		private bool IsPlayerInVehicle = false;
-		private bool HasPremiumOption = false;
-		private bool IsCallPending = false;
-		private bool cleanupDone = false;
+		private bool IsAvailable = false;
+		private bool IsOnCall = false;
+		private bool HasArrived = false;
 		private bool IsChoosing = false;
 		private bool IsChoosingDepartment = false;
 		private bool IsChoosingStation = false;
 		private bool IsChoosingUnit = false;
-		private bool IsSecondaryMissionActive = false;
-		private bool IsGuardAlerted = false;
-		private bool pedKilled = false;
+		private bool IsEquipmentOut = false;
+		private bool IsTreating = false;
+		private bool IsVictimDead = false;
 		private bool IsMainMenuOpen = false;
 		private bool IsInfoShown = false;
-		private bool IsCutsceneRunning = false;
+		private bool IsDoingCpr = false;
 		private bool speechEnabled = true;
-		private bool IsCallActive = false;
-		private bool IsTimerExpired = false;
-		private bool IsDialogPlaying = false;
-		private bool IsMissionSpawned = false;
-		private bool HasPendingWait = false;
-		private bool IsRewardPaid = false;
-		private bool IsExtractionDone = false;
-		private bool IsLoadingModel = false;
-		private bool IsWeaponDrawn = false;
-		private bool IsNotificationShown = false;
-		private bool IsCameraSwitched = false;
-		private bool IsWaveComplete = false;
-		private bool IsAlarmOn = false;
-		private bool IsFailed = false;
+		private bool IsSceneTriggered = false;
+		private bool IsFireCrewOnScene = false;
+		private bool IsPoliceOnScene = false;
+		private bool IsBackupCalled = false;
+		private bool HasPoliceBackupArrived = false;
+		private bool IsWearingTurnoutGear = false;
+		private bool IsSearchlightOn = false;
+		private bool IsNightVisionOn = false;
+		private bool IsHovering = false;
+		private bool IsVictimOnStretcher = false;
+		private bool IsFollowing = false;
+		private bool IsPilotFlying = false;
+		private bool IsAtSea = false;
+		private bool CarriesPatients = false;
 
 		private string speechPrefix = StringTable.GetString(10716);
 		private string locationName = StringTable.GetString(10716);
 		private string ReasonText = StringTable.GetString(10716);
 		private string TitleText = StringTable.GetString(10716);
-		private string PlayerName = StringTable.GetString(10716);
+		private string PatientStatus = StringTable.GetString(10716);
 		private string vehicleModelName = "";
 
 		private Camera RescueCamera = new Camera(1);
@@ -127,7 +127,7 @@ namespace RescueModV
             ScriptSettings config = ScriptSettings.Load(StringTable.GetString(12121));
             SpawnKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12179), Keys.F6);
             CallKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12198), Keys.E);
-            ReviveKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12223), Keys.N);
+            MenuKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12223), Keys.N);
             InteractKey = config.GetValue<Keys>(StringTable.GetString(12170), StringTable.GetString(12232), Keys.I);
             speechEnabled = config.GetValue<bool>(StringTable.GetString(12263), StringTable.GetString(12272), true);
             KeyDown += OnKeyDown;
