@@ -12,7 +12,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void StartMission()
+        private void StartAircraftDownCall()
         {
             int val;
             do
@@ -28,15 +28,15 @@ namespace RescueModV
                 {
                     case 0:
                         IsAtSea = true;
-                        ChooseRandomSpawn2();
+                        ChooseRandomSeaSpawn();
                         break;
                     case 1:
-                        ApplyRandomProfile();
+                        ChooseAircraftDownSpawn();
                         break;
                 }
             }
 
-            ChooseMessage(2);
+            ChooseVehicleModel(2);
             HelicopterVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(this.spawnX, this.spawnY, this.spawnZ - 1.5f));
             Script.Wait(10);
             HelicopterVehicle.FreezePosition = true;
@@ -56,11 +56,11 @@ namespace RescueModV
             CallInfo();
             HelicopterVehicle.EngineHealth = 30.0f;
             HelicopterVehicle.Health = 30;
-            Tick += OnTick3;
+            Tick += OnAircraftDownTick;
             Interval = 10;
         }
 
-        private void OnTick3(object sender, EventArgs e)
+        private void OnAircraftDownTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.IsInVehicle())
             {
@@ -93,7 +93,7 @@ namespace RescueModV
                     if (!HasArrived)
                     {
                         HasArrived = true;
-                        this.Tick -= OnTickVehicleScene;
+                        this.Tick -= OnSinkingBoatTick;
                         if (this.speechEnabled)
                         {
                             Prompt prompt = TTS_call.SpeakAsync(this.speechPrefix + StringTable.GetString(11928));
@@ -105,38 +105,38 @@ namespace RescueModV
             }
         }
 
-        void OnEndMission(object sender, EventArgs args) => ToggleMode();
-        void OnStartPursuit(object sender, EventArgs args) => RunRescueLoop();
-        void OnSpawnPursuers(object sender, EventArgs args) => OnMainMenuClosed();
-        void OnSetRoadblock(object sender, EventArgs args) => ClearNearbyPedTasks();
-        void OnCleanup(object sender, EventArgs args) => CleanUpMission();
-        void OnReleaseRoutes(object sender, EventArgs args) => BuildStageMenu();
-        void OnChaseStep(object sender, EventArgs args) => BuildSecondaryMenu();
-        void OnClearWanted(object sender, EventArgs args) => BuildOptionsMenu();
-        void OnLineFive(object sender, EventArgs args) => HandleMenuAction(5);
+        void OnToggleAvailability(object sender, EventArgs args) => ToggleAvailability();
+        void OnRequestCall(object sender, EventArgs args) => StartRandomCall();
+        void OnEndCall(object sender, EventArgs args) => EndCall();
+        void OnClearBystanders(object sender, EventArgs args) => ClearNearbyPedTasks();
+        void OnPutAwayGear(object sender, EventArgs args) => PutAwayEquipment();
+        void OnTakeEquipment(object sender, EventArgs args) => BuildEquipmentMenu();
+        void OnBackup(object sender, EventArgs args) => BuildBackupMenu();
+        void OnHelicopterOptions(object sender, EventArgs args) => BuildHelicopterMenu();
+        void OnFlyToHospital(object sender, EventArgs args) => ApplyHelicopterOption(5);
 
-        void OnStageOne(object sender, EventArgs args) => SpawnScenario(1);
-        void OnStageTwo(object sender, EventArgs args) => SpawnScenario(2);
-        void OnStageThree(object sender, EventArgs args) => SpawnScenario(3);
+        void OnCallPolice(object sender, EventArgs args) => CallBackup(1);
+        void OnCallFire(object sender, EventArgs args) => CallBackup(2);
+        void OnCallMedic(object sender, EventArgs args) => CallBackup(3);
 
-        void OnAlertOneA(object sender, EventArgs args) => ApplyMenuOption(1);
-        void OnAlertTwoA(object sender, EventArgs args) => ApplyMenuOption(2);
-        void OnAlertThree(object sender, EventArgs args) => ApplyMenuOption(3);
-        void OnAlertFourA(object sender, EventArgs args) => ApplyMenuOption(4);
-        void OnAlertFourB(object sender, EventArgs args) => ApplyMenuOption(4);
-        void OnAlertOneB(object sender, EventArgs args) => ApplyMenuOption(1);
-        void OnAlertTwoB(object sender, EventArgs args) => ApplyMenuOption(2);
+        void OnHatchet(object sender, EventArgs args) => ApplyEquipment(1);
+        void OnFireExtinguisher(object sender, EventArgs args) => ApplyEquipment(2);
+        void OnRoadCones(object sender, EventArgs args) => ApplyEquipment(3);
+        void OnTurnoutGear(object sender, EventArgs args) => ApplyEquipment(4);
+        void OnTakeOffGear(object sender, EventArgs args) => ApplyEquipment(4);
+        void OnFirstAid(object sender, EventArgs args) => ApplyEquipment(1);
+        void OnStretcher(object sender, EventArgs args) => ApplyEquipment(2);
 
-        void OnLineThree(object sender, EventArgs args) => HandleMenuAction(3);
-        void OnLineOneA(object sender, EventArgs args) => HandleMenuAction(1);
-        void OnLineOneB(object sender, EventArgs args) => HandleMenuAction(1);
-        void OnLineTwoA(object sender, EventArgs args) => HandleMenuAction(2);
-        void OnLineTwoB(object sender, EventArgs args) => HandleMenuAction(2);
-        void OnLineFour(object sender, EventArgs args) => HandleMenuAction(4);
-        void OnLineSixA(object sender, EventArgs args) => HandleMenuAction(6);
-        void OnLineSixB(object sender, EventArgs args) => HandleMenuAction(6);
+        void OnHover(object sender, EventArgs args) => ApplyHelicopterOption(3);
+        void OnSearchlightOn(object sender, EventArgs args) => ApplyHelicopterOption(1);
+        void OnSearchlightOff(object sender, EventArgs args) => ApplyHelicopterOption(1);
+        void OnNightVisionOn(object sender, EventArgs args) => ApplyHelicopterOption(2);
+        void OnNightVisionOff(object sender, EventArgs args) => ApplyHelicopterOption(2);
+        void OnBringPilot(object sender, EventArgs args) => ApplyHelicopterOption(4);
+        void OnStopFollowing(object sender, EventArgs args) => ApplyHelicopterOption(6);
+        void OnFollowVictim(object sender, EventArgs args) => ApplyHelicopterOption(6);
 
-        void OnCoastFlee(object sender, EventArgs args) => ResetScene();
-        void OnFinishChase(object sender, EventArgs args) => StartMission2();
+        void OnPatientStays(object sender, EventArgs args) => ResetScene();
+        void OnTransportToHospital(object sender, EventArgs args) => TransportToHospital();
     }
 }

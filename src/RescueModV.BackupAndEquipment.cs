@@ -36,7 +36,7 @@ namespace RescueModV
                     Wait(100);
                     HealedPed.Task.EnterVehicle(backupVehicle, VehicleSeat.LeftRear);
                     Interval = 10;
-                    Tick += UpdateGetaway;
+                    Tick += UpdateBackupDeparture;
                 }
                 else
                 {
@@ -55,12 +55,12 @@ namespace RescueModV
                     Wait(100);
                     GunmanPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Passenger);
                     Interval = 10;
-                    Tick += UpdateGetaway;
+                    Tick += UpdateBackupDeparture;
                 }
             }
         }
 
-        private void UpdateGetaway(Object sender, EventArgs e)
+        private void UpdateBackupDeparture(Object sender, EventArgs e)
         {
             if (!IsVictimDead)
             {
@@ -71,7 +71,7 @@ namespace RescueModV
                         if (DriverPed2.IsInVehicle())
                         {
                             DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
-                            Tick -= UpdateGetaway;
+                            Tick -= UpdateBackupDeparture;
                         }
                     }
                 }
@@ -83,13 +83,13 @@ namespace RescueModV
                     if (DriverPed2.IsInVehicle())
                     {
                         DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
-                        Tick -= UpdateGetaway;
+                        Tick -= UpdateBackupDeparture;
                     }
                 }
             }
         }
 
-        private void SpawnGetawayScene()
+        private void SpawnPoliceBackup()
         {
             CloseMenu();
             backupVehicle = World.CreateVehicle(new Model(2046537925), Game.Player.Character.Position.Around(90.0f));
@@ -112,30 +112,30 @@ namespace RescueModV
             }
         }
 
-        private void BuildStageMenu()
+        private void BuildEquipmentMenu()
         {
             if (Department == 1)
             {
                 CloseMenu();
                 List<IMenuItem> items = new List<IMenuItem>();
                 var item = new MenuButton(StringTable.GetString(4758));
-                item.Activated += OnAlertOneA;
+                item.Activated += OnHatchet;
                 items.Add(item);
                 item = new MenuButton(StringTable.GetString(4775));
-                item.Activated += OnAlertTwoA;
+                item.Activated += OnFireExtinguisher;
                 items.Add(item);
                 item = new MenuButton(StringTable.GetString(4810));
-                item.Activated += OnAlertThree;
+                item.Activated += OnRoadCones;
                 items.Add(item);
                 if (IsWearingTurnoutGear == false)
                 {
                     item = new MenuButton(StringTable.GetString(4831));
-                    item.Activated += OnAlertFourA;
+                    item.Activated += OnTurnoutGear;
                     items.Add(item);
                 } else
                 {
                     item = new MenuButton(StringTable.GetString(4858));
-                    item.Activated += OnAlertFourB;
+                    item.Activated += OnTakeOffGear;
                     items.Add(item);
                 }
                 MainMenu = new Menu(StringTable.GetString(4891), items.ToArray());
@@ -154,10 +154,10 @@ namespace RescueModV
                 CloseMenu();
                 List<IMenuItem> items = new List<IMenuItem>();
                 var item = new MenuButton(StringTable.GetString(4930));
-                item.Activated += OnAlertOneB;
+                item.Activated += OnFirstAid;
                 items.Add(item);
                 item = new MenuButton(StringTable.GetString(4949));
-                item.Activated += OnAlertTwoB;
+                item.Activated += OnStretcher;
                 items.Add(item);
                 MainMenu = new Menu(StringTable.GetString(4891), items.ToArray());
                 MainMenu.Width = 250;
@@ -173,7 +173,7 @@ namespace RescueModV
             }
         }
 
-        private void ApplyMenuOption(int option)
+        private void ApplyEquipment(int option)
         {
             CloseMenu();
             IsChoosing = false;
@@ -250,7 +250,7 @@ namespace RescueModV
                         IsEquipmentOut = true;
                         Script.Wait(5);
                         Interval = 10;
-                        Tick += OnPropTick;
+                        Tick += OnStretcherTick;
                         break;
                 }
             }
@@ -268,47 +268,47 @@ namespace RescueModV
             }
         }
 
-        private void BuildOptionsMenu()
+        private void BuildHelicopterMenu()
         {
             CloseMenu();
             List<IMenuItem> items = new List<IMenuItem>();
             var item = new MenuButton(StringTable.GetString(5092));
-            item.Activated += OnLineThree;
+            item.Activated += OnHover;
             items.Add(item);
             if (IsSearchlightOn == false)
             {
                 item = new MenuButton(StringTable.GetString(5105));
-                item.Activated += OnLineOneA;
+                item.Activated += OnSearchlightOn;
                 items.Add(item);
             } else
             {
                 item = new MenuButton(StringTable.GetString(5140));
-                item.Activated += OnLineOneB;
+                item.Activated += OnSearchlightOff;
                 items.Add(item);
             }
             if (IsNightVisionOn == false)
             {
                 item = new MenuButton(StringTable.GetString(5177));
-                item.Activated += OnLineTwoA;
+                item.Activated += OnNightVisionOn;
                 items.Add(item);
             } else
             {
                 item = new MenuButton(StringTable.GetString(5218));
-                item.Activated += OnLineTwoB;
+                item.Activated += OnNightVisionOff;
                 items.Add(item);
             }
             item = new MenuButton(StringTable.GetString(5261));
-            item.Activated += OnLineFour;
+            item.Activated += OnBringPilot;
             items.Add(item);
             if (IsFollowing)
             {
                 item = new MenuButton(StringTable.GetString(5284));
-                item.Activated += OnLineSixA;
+                item.Activated += OnStopFollowing;
                 items.Add(item);
             } else
             {
                 item = new MenuButton(StringTable.GetString(5327));
-                item.Activated += OnLineSixB;
+                item.Activated += OnFollowVictim;
                 items.Add(item);
             }
             MainMenu = new Menu(StringTable.GetString(5354), items.ToArray());

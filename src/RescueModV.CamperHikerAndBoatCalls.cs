@@ -14,10 +14,10 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        void SpawnRescueScene()
+        void StartInjuredCamperCall()
         {
 
-            ChooseSpawnPoint(); 
+            ChooseCamperSpawn(); 
 
             Model model = new Model(StringTable.GetString(11741));
             model.Request(2000);
@@ -94,11 +94,11 @@ namespace RescueModV
             }
 
             CallInfo();
-            this.Tick += this.OnTickRescueScene;
+            this.Tick += this.OnInjuredCamperTick;
             this.Interval = 10;
         }
 
-        void OnTickRescueScene(object sender, EventArgs e)
+        void OnInjuredCamperTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 60F)
             {
@@ -121,7 +121,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    this.Tick -= this.OnTickRescueScene;
+                    this.Tick -= this.OnInjuredCamperTick;
                     if (speechEnabled)
                     {
                         Prompt FinalMessage_Speak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
@@ -131,7 +131,7 @@ namespace RescueModV
             }
         }
 
-        void SpawnAlternateScene()
+        void StartHikerCall()
         {
             spawnX = 29.77408F;
             spawnY = 1215.979F;
@@ -210,11 +210,11 @@ namespace RescueModV
             }
 
             CallInfo();
-            this.Tick += this.OnTickAlternateScene;
+            this.Tick += this.OnHikerTick;
             this.Interval = 10;
         }
 
-        void OnTickAlternateScene(object sender, EventArgs e)
+        void OnHikerTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 60F)
             {
@@ -237,7 +237,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    this.Tick -= this.OnTickAlternateScene;
+                    this.Tick -= this.OnHikerTick;
                     if (speechEnabled)
                     {
                         TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
@@ -247,11 +247,11 @@ namespace RescueModV
             }
         }
 
-        void StartVehicleScene()
+        void StartSinkingBoatCall()
         {
 
-            ChooseRandomSpawn2();
-            ChooseMessage(3);
+            ChooseRandomSeaSpawn();
+            ChooseVehicleModel(3);
 
             HelicopterVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(spawnX, spawnY, spawnZ));
             Wait(10);
@@ -276,10 +276,10 @@ namespace RescueModV
             Script.Wait(5000);
             HelicopterVehicle.EngineHealth = 30;
             HelicopterVehicle.Health = 30;
-            this.Tick += this.OnTickVehicleScene;
+            this.Tick += this.OnSinkingBoatTick;
             this.Interval = 10;
         }
-        void OnTickVehicleScene(object sender, EventArgs e)
+        void OnSinkingBoatTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.IsInVehicle())
             {
@@ -313,7 +313,7 @@ namespace RescueModV
                     if (!HasArrived)
                     {
                         HasArrived = true;
-                        this.Tick -= this.OnTickVehicleScene;
+                        this.Tick -= this.OnSinkingBoatTick;
                         if (speechEnabled)
                         {
                             Prompt FinalMessage_Speak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));

@@ -8,7 +8,7 @@ namespace RescueModV
     public partial class RescueModV : Script
     {
 
-        private void ApplyRandomProfile()
+        private void ChooseAircraftDownSpawn()
         {
             int index = random.Next(67);
             while (index == lastIndex)

@@ -12,7 +12,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void PickRandomSpawn()
+        private void ChooseCrashSpawn()
         {
             int index;
             if (this.Station == 1)

@@ -5,7 +5,7 @@ namespace RescueModV
 {
 	public partial class RescueModV : Script
 	{
-		private void ApplyRandomPreset()
+		private void ChooseExplosionSpawn()
 		{
 			int num;
 			bool flag = Station == 1;

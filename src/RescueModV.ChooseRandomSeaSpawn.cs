@@ -9,7 +9,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void ChooseRandomSpawn2()
+        private void ChooseRandomSeaSpawn()
         {
             int numArray = this.random.Next(34);
             while (numArray == this.lastIndex)

@@ -8,7 +8,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        void ChooseMessage(int level)
+        void ChooseVehicleModel(int level)
         {
             if (level == 0)
             {

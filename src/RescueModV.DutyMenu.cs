@@ -48,55 +48,55 @@ namespace RescueModV
             }
         }
 
-        void BuildMainMenu()
+        void BuildDutyMenu()
         {
             CloseMenu();
             List<IMenuItem> items = new List<IMenuItem>();
 
             var Mulai_Misi = new MenuButton(IsAvailable == false ? StringTable.GetString(3888) : StringTable.GetString(3919), StringTable.GetString(3952));
-            Mulai_Misi.Activated += OnEndMission;
+            Mulai_Misi.Activated += OnToggleAvailability;
             items.Add(Mulai_Misi);
             if (IsOnCall == false)
             {
                 var Poison = new MenuButton(StringTable.GetString(3997));
-                Poison.Activated += OnStartPursuit;
+                Poison.Activated += OnRequestCall;
                 items.Add(Poison);
             }
             else
             {
                 var Cuti = new MenuButton(StringTable.GetString(4028), StringTable.GetString(4055));
-                Cuti.Activated += OnSpawnPursuers;
+                Cuti.Activated += OnEndCall;
                 items.Add(Cuti);
             }
             var hapus_Korban = new MenuButton(StringTable.GetString(4076), StringTable.GetString(4111));
-            hapus_Korban.Activated += OnSetRoadblock;
+            hapus_Korban.Activated += OnClearBystanders;
             items.Add(hapus_Korban);
             if (Department == 1 | Department == 2)
             {
                 if (IsEquipmentOut == false) {
                     var Kacamata = new MenuButton(StringTable.GetString(4154));
-                    Kacamata.Activated += OnReleaseRoutes;
+                    Kacamata.Activated += OnTakeEquipment;
                     items.Add(Kacamata);
                 }
                 else {
                     var Kacamata = new MenuButton(StringTable.GetString(4187));
-                    Kacamata.Activated += OnCleanup;
+                    Kacamata.Activated += OnPutAwayGear;
                     items.Add(Kacamata);
                 }
             }
             var Hapus_Semua_Anaknya = new MenuButton(StringTable.GetString(4214));
-            Hapus_Semua_Anaknya.Activated += OnChaseStep;
+            Hapus_Semua_Anaknya.Activated += OnBackup;
             items.Add(Hapus_Semua_Anaknya);
             if (GTA.Game.Player.Character.IsInHeli == true)
             {
                 var Lampu = new MenuButton(StringTable.GetString(4227));
-                Lampu.Activated += OnClearWanted;
+                Lampu.Activated += OnHelicopterOptions;
                 items.Add(Lampu);
             }
             if (IsPilotFlying == true)
             {
                 var Idents = new MenuButton(StringTable.GetString(4264));
-                Idents.Activated += OnLineFive;
+                Idents.Activated += OnFlyToHospital;
                 items.Add(Idents);
             }
             MainMenu = new GTA.Menu(StringTable.GetString(4307), items.ToArray());
@@ -113,14 +113,14 @@ namespace RescueModV
             View.MenuTransitions = true;
         }
 
-        private void OnMainMenuClosed()
+        private void EndCall()
         {
             ResetScene();
             IsMainMenuOpen = false;
             CloseMenu();
         }
 
-        void CleanUpMission()
+        void PutAwayEquipment()
         {
             IsChoosing = false;
             CloseMenu();
@@ -140,19 +140,19 @@ namespace RescueModV
             }
         }
 
-        private void BuildSecondaryMenu()
+        private void BuildBackupMenu()
         {
             CloseMenu();
 
             var item2 = new List<IMenuItem>();
             var cari_KORBAN = new MenuButton(StringTable.GetString(4340));
-            cari_KORBAN.Activated += OnStageOne;
+            cari_KORBAN.Activated += OnCallPolice;
             item2.Add(cari_KORBAN);
             var cari_CCTV = new MenuButton(StringTable.GetString(1945));
-            cari_CCTV.Activated += OnStageTwo;
+            cari_CCTV.Activated += OnCallFire;
             item2.Add(cari_CCTV);
             var TILANG = new MenuButton(StringTable.GetString(4353));
-            TILANG.Activated += OnStageThree;
+            TILANG.Activated += OnCallMedic;
             item2.Add(TILANG);
             SecondaryMenu = new GTA.Menu(StringTable.GetString(4364), item2.ToArray());
             SecondaryMenu.Width = 250;
@@ -168,14 +168,14 @@ namespace RescueModV
             View.MenuTransitions = true;
         }
 
-        private void SpawnScenario(int scenario)
+        private void CallBackup(int scenario)
         {
             View.CloseAllMenus();
             SecondaryMenu = null;
 
             if (scenario == 1)
             {
-                ChooseMessage(0);
+                ChooseVehicleModel(0);
                 SpawnBackupVehicle(new Model(vehicleModelName));
 
                 DriverPed2 = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));

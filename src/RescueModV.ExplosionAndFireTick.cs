@@ -14,7 +14,7 @@ namespace RescueModV {
 	using Resources;
 
 	public partial class RescueModV : Script {
-		private void RunRescueSequence(object sender, EventArgs e) {
+		private void OnExplosionAndFireTick(object sender, EventArgs e) {
 			if(Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 20f) {
 				if(!IsSceneTriggered) {
 					IsSceneTriggered = true;
@@ -154,7 +154,7 @@ namespace RescueModV {
 			if(Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 13f) {
 				if(!HasArrived) {
 					HasArrived = true;
-					this.Tick -= RunRescueSequence;
+					this.Tick -= OnExplosionAndFireTick;
 					targetBlip.Remove();
 					if(speechEnabled) {
 						Prompt prompt = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));

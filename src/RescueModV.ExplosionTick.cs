@@ -11,7 +11,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        void OnTick5(object sender, EventArgs e)
+        void OnExplosionTick(object sender, EventArgs e)
         {
             long explosionHash = -2040926833597060692L;
             long fireHash = 7747142977873524872L;
@@ -117,7 +117,7 @@ namespace RescueModV
                 {
                     HasArrived = true;
 
-                    Tick -= OnTick5;
+                    Tick -= OnExplosionTick;
                     targetBlip.Remove();
 
                     if (speechEnabled)

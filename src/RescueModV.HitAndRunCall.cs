@@ -12,7 +12,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        void UpdateApproach(object sender, EventArgs e)
+        void OnPersonDownTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 55)
             {
@@ -55,7 +55,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    Tick -= UpdateApproach;
+                    Tick -= OnPersonDownTick;
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
@@ -67,7 +67,7 @@ namespace RescueModV
             }
         }
 
-        void StartScenario()
+        void StartHitAndRunCall()
         {
             if (Department == 1 | Department == 2)
             {
@@ -134,7 +134,7 @@ namespace RescueModV
             var d0 = random.Next(10);
             if (d0 < 5)
             {
-                ChooseMessage(0);
+                ChooseVehicleModel(0);
                 IsPoliceOnScene = true;
                 var mod = new GTA.Model(vehicleModelName);
                 var loaded = mod.Request(1000);
@@ -183,17 +183,17 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += UpdateStandby;
+            Tick += OnHitAndRunTick;
             Interval = 10;
         }
 
-        void UpdateStandby(object sender, EventArgs e)
+        void OnHitAndRunTick(object sender, EventArgs e)
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 190)
             {
                 if (!IsSceneTriggered)
                 {
-                    Tick -= UpdateStandby;
+                    Tick -= OnHitAndRunTick;
                     IsSceneTriggered = true;
                     if (IsPoliceOnScene)
                     {
@@ -219,15 +219,15 @@ namespace RescueModV
                             var tutor = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11170));
                             TTS_call.Rate = -3;
                         }
-                        SpawnGetawayScene();
+                        SpawnPoliceBackup();
                     }
                     Interval = 10;
-                    Tick += UpdateDriverEscape;
+                    Tick += OnPoliceBackupTick;
                 }
             }
         }
 
-        void UpdateDriverEscape(object sender, EventArgs e)
+        void OnPoliceBackupTick(object sender, EventArgs e)
         {
             if (!HasPoliceBackupArrived)
             {
@@ -259,7 +259,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    Tick -= UpdateDriverEscape;
+                    Tick -= OnPoliceBackupTick;
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
@@ -271,7 +271,7 @@ namespace RescueModV
             }
         }
 
-        void StartAlternateScenario()
+        void StartExplosionAndFireCall()
         {
             var sc0 = random.Next(2);
             while (sc0 == CallCounter)
@@ -301,7 +301,7 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += RunRescueSequence;
+            Tick += OnExplosionAndFireTick;
             Interval = 10;
         }
 

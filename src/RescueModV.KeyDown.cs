@@ -170,7 +170,7 @@ namespace RescueModV
                             if (!CarriesPatients)
                             {
                                 Script.Wait(3500);
-                                SpawnScenario(3);
+                                CallBackup(3);
                             }
                         }
                         else
@@ -217,7 +217,7 @@ namespace RescueModV
                         {
                             if (Department != 3)
                             {
-                                BuildMenu();
+                                BuildTransportMenu();
                             }
                         }
                         else
@@ -237,7 +237,7 @@ namespace RescueModV
                 if (IsOnDuty)
                 {
                     IsMainMenuOpen = true;
-                    BuildMainMenu();
+                    BuildDutyMenu();
                 }
                 else
                 {

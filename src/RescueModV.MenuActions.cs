@@ -16,7 +16,7 @@ namespace RescueModV
     public partial class RescueModV : Script
     {
         // Menu actions
-        private void HandleMenuAction(int option)
+        private void ApplyHelicopterOption(int option)
         {
             switch (option)
             {
@@ -112,7 +112,7 @@ namespace RescueModV
                         TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(5387));
                         TTS_call.Rate = -3;
                     }
-                    Tick += OnMissionTick;
+                    Tick += OnHospitalTick;
                     Interval = 10;
                     break;
                 // Follow ON/OFF
@@ -173,8 +173,8 @@ namespace RescueModV
         }
         
         
-        // Mode toggle
-        private void ToggleMode()
+        // Availability toggle
+        private void ToggleAvailability()
         {
             CloseMenu();
             if (IsAvailable)
@@ -195,14 +195,14 @@ namespace RescueModV
         
         
         // Set up menu
-        private void BuildMenu()
+        private void BuildTransportMenu()
         {
             var items = new List<IMenuItem>();
             var button = new MenuButton(StringTable.GetString(5610), StringTable.GetString(5659));
-            button.Activated += OnCoastFlee;
+            button.Activated += OnPatientStays;
             items.Add(button);
             button = new MenuButton(StringTable.GetString(5718), StringTable.GetString(5767));
-            button.Activated += OnFinishChase;
+            button.Activated += OnTransportToHospital;
             items.Add(button);
             MainMenu = new Menu(StringTable.GetString(5804), items.ToArray());
             MainMenu.Width = 250;
@@ -219,7 +219,7 @@ namespace RescueModV
         
         
         // Set the destination waypoint
-        private void StartMission2()
+        private void TransportToHospital()
         {
             CloseMenu();
             HasArrived = false;
@@ -260,13 +260,13 @@ namespace RescueModV
                 TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(5837));
                 TTS_call.Rate = -3;
             }
-            Tick += OnMissionTick;
+            Tick += OnHospitalTick;
             Interval = 10;
         }
         
         
         // Destination light and arrival check
-        private void OnMissionTick(object sender, EventArgs e)
+        private void OnHospitalTick(object sender, EventArgs e)
         {
             Function.Call((Hash)0x0134F0835AB6BFCB, 14, spawnX, spawnY, spawnZ + 1, spawnX, spawnY, spawnZ + 1, 3f, 255, 255, 255, 90, 0);
             if (Game.Player.Character.IsInRangeOf(new Vector3(spawnX, spawnY, spawnZ), 6f))
@@ -275,7 +275,7 @@ namespace RescueModV
                 {
                     HasArrived = true;
                     targetBlip.Remove();
-                    Tick -= OnMissionTick;
+                    Tick -= OnHospitalTick;
                     Function.Call((Hash)0xF5ED37F54CD4D52E);
                     ResetScene();
                 }
@@ -284,7 +284,7 @@ namespace RescueModV
         
         
         // Update the carried prop
-        private void OnPropTick(object sender, EventArgs e)
+        private void OnStretcherTick(object sender, EventArgs e)
         {
             if (IsVictimOnStretcher)
             {

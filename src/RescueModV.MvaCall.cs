@@ -15,10 +15,10 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void SpawnScene()
+        private void StartMvaCall()
         {
-            PickRandomSpawn();
-            ChooseMessage(4);
+            ChooseCrashSpawn();
+            ChooseVehicleModel(4);
             Model vicMod = new Model(vehicleModelName);
             vicMod.Request(1000);
             if (vicMod.IsInCdImage && vicMod.IsValid)
@@ -50,7 +50,7 @@ namespace RescueModV
             {
                 IsPoliceOnScene = true;
                 IsFireCrewOnScene = true;
-                ChooseMessage(0);
+                ChooseVehicleModel(0);
                 Model repModel = new Model(vehicleModelName);
                 repModel.Request(1000);
                 if (repModel.IsInCdImage && repModel.IsValid)
@@ -110,7 +110,7 @@ namespace RescueModV
             }
             else
             {
-                ChooseMessage(0);
+                ChooseVehicleModel(0);
                 IsPoliceOnScene = true;
                 Model repModel = new Model(vehicleModelName);
                 repModel.Request(1000);
@@ -157,11 +157,11 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            this.Tick += new System.EventHandler(this.OnTick4);
+            this.Tick += new System.EventHandler(this.OnMvaTick);
             this.Interval = 10;
         }
 
-        private void OnTick4(object sender, System.EventArgs e)
+        private void OnMvaTick(object sender, System.EventArgs e)
         {
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 65)
             {
@@ -220,7 +220,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    this.Tick -= new System.EventHandler(this.OnTick4);
+                    this.Tick -= new System.EventHandler(this.OnMvaTick);
                     targetBlip.Remove();
                     if (speechEnabled)
                     {

@@ -37,7 +37,7 @@ namespace RescueModV
                 if (num < 6)
                 {
                     CloseMenu();
-                    RunRescueLoop();
+                    StartRandomCall();
                 }
             }
         }

@@ -25,18 +25,18 @@ namespace RescueModV
             HasPoliceBackupArrived = false;
             IsAtSea = false;
             Tick -= DrawInfoPanel;
-            Tick -= UpdateApproach;
-            Tick -= UpdateStandby;
-            Tick -= UpdateDriverEscape;
-            Tick -= OnTick4;
-            Tick -= RunRescueSequence;
-            Tick -= OnTick5;
-            Tick -= OnScenarioTick;
-            Tick -= OnTickAlternateScene;
-            Tick -= OnTickVehicleScene;
-            Tick -= OnTickRescueScene;
-            Tick -= OnTick3;
-            Tick -= OnTick2;
+            Tick -= OnPersonDownTick;
+            Tick -= OnHitAndRunTick;
+            Tick -= OnPoliceBackupTick;
+            Tick -= OnMvaTick;
+            Tick -= OnExplosionAndFireTick;
+            Tick -= OnExplosionTick;
+            Tick -= OnVehicleFireTick;
+            Tick -= OnHikerTick;
+            Tick -= OnSinkingBoatTick;
+            Tick -= OnInjuredCamperTick;
+            Tick -= OnAircraftDownTick;
+            Tick -= OnReportedExplosionTick;
             {
                 if (speechEnabled)
                 {
@@ -145,7 +145,7 @@ namespace RescueModV
             HudContainer.Draw();
         }
 
-        void SpawnScenario()
+        void StartPersonDownCall()
         {
             if (Department == 1 | Department == 2)
             {
@@ -178,7 +178,7 @@ namespace RescueModV
             }
             else
             {
-                ChooseTargetPoint();
+                ChooseBeachSpawn();
             }
             targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
             targetBlip.Color = BlipColor.Blue;
@@ -247,7 +247,7 @@ namespace RescueModV
                     }
                     else
                     {
-                        ChooseMessage(0);
+                        ChooseVehicleModel(0);
                         IsPoliceOnScene = true;
                         Model vehicleModel = new Model(vehicleModelName);
                         vehicleModel.Request(1000);
@@ -293,7 +293,7 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += UpdateApproach;
+            Tick += OnPersonDownTick;
             Interval = 10;
         }
     }

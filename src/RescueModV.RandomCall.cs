@@ -10,7 +10,7 @@ namespace RescueModV
 {
   public partial class RescueModV : Script
   {
-    private void ChooseSpawnPoint()
+    private void ChooseCamperSpawn()
     {
       int index = random.Next(14);
       while (index == lastIndex || index == 5)
@@ -194,7 +194,7 @@ namespace RescueModV
           }
       }
     }
-    private void ChooseTargetPoint()
+    private void ChooseBeachSpawn()
     {
       int index;
       if (Station == 1)
@@ -345,7 +345,7 @@ namespace RescueModV
         }
       }
     }
-    private void RunRescueLoop()
+    private void StartRandomCall()
     {
       if (IsOnDuty)
       {
@@ -367,25 +367,25 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                SpawnScenario();
+                StartPersonDownCall();
                 break;
               case 1:
-                StartScenario();
+                StartHitAndRunCall();
                 break;
               case 2:
-                StartAlternateScenario();
+                StartExplosionAndFireCall();
                 break;
               case 3:
-                StartRandomScenario();
+                StartVehicleFireCall();
                 break;
               case 4:
-                StartSecondScenario();
+                StartExplosionCall();
                 break;
               case 5:
-                SpawnScene();
+                StartMvaCall();
                 break;
               case 6:
-                StartRescueCall();
+                StartReportedExplosionCall();
                 break;
             }
           }
@@ -403,16 +403,16 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                StartAlternateScenario();
+                StartExplosionAndFireCall();
                 break;
               case 1:
-                StartRandomScenario();
+                StartVehicleFireCall();
                 break;
               case 2:
-                SpawnScene();
+                StartMvaCall();
                 break;
               case 3:
-                StartRescueCall();
+                StartReportedExplosionCall();
                 break;
             }
           }
@@ -430,19 +430,19 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                StartAlternateScenario();
+                StartExplosionAndFireCall();
                 break;
               case 1:
-                StartRandomScenario();
+                StartVehicleFireCall();
                 break;
               case 2:
-                SpawnScene();
+                StartMvaCall();
                 break;
               case 3:
-                StartSecondScenario();
+                StartExplosionCall();
                 break;
               case 4:
-                StartRescueCall();
+                StartReportedExplosionCall();
                 break;
             }
           }
@@ -460,13 +460,13 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                SpawnScenario();
+                StartPersonDownCall();
                 break;
               case 1:
-                StartScenario();
+                StartHitAndRunCall();
                 break;
               case 2:
-                SpawnScene();
+                StartMvaCall();
                 break;
             }
           }
@@ -484,10 +484,10 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                SpawnScenario();
+                StartPersonDownCall();
                 break;
               case 1:
-                SpawnRescueScene();
+                StartInjuredCamperCall();
                 break;
             }
           }
@@ -505,10 +505,10 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                StartMission();
+                StartAircraftDownCall();
                 break;
               case 1:
-                StartVehicleScene();
+                StartSinkingBoatCall();
                 break;
             }
           }
@@ -526,7 +526,7 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                SpawnScenario();
+                StartPersonDownCall();
                 break;
             }
           }
@@ -544,13 +544,13 @@ namespace RescueModV
             switch (CallChoice)
             {
               case 0:
-                SpawnScenario();
+                StartPersonDownCall();
                 break;
               case 1:
-                StartScenario();
+                StartHitAndRunCall();
                 break;
               case 2:
-                SpawnScene();
+                StartMvaCall();
                 break;
             }
           }

@@ -5,7 +5,7 @@ namespace RescueModV
 
     public partial class RescueModV:Script
     { 
-        private void StartRescueCall() 
+        private void StartReportedExplosionCall() 
         { 
             int a = random.Next(2);
             while (a == CallCounter)
@@ -39,7 +39,7 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += new System.EventHandler(OnTick2); // Adds a new function to the tick-process
+            Tick += new System.EventHandler(OnReportedExplosionTick); // Adds a new function to the tick-process
             Interval = 10;
         }
     }

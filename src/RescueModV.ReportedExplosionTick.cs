@@ -9,7 +9,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        void OnTick2(object sender, EventArgs e)
+        void OnReportedExplosionTick(object sender, EventArgs e)
         {
             var distance2 = Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2));
             if (distance2 < 20 && !IsSceneTriggered)
@@ -101,7 +101,7 @@ namespace RescueModV
             if (distance2 < 13 && !HasArrived)
             {
                 HasArrived = true;
-                Tick -= OnTick2;
+                Tick -= OnReportedExplosionTick;
                 targetBlip.Remove();
                 if (speechEnabled == true)
                 {

@@ -11,7 +11,7 @@ namespace RescueModV
 {
     public partial class RescueModV : Script
     {
-        private void StartRandomScenario() //CollisionModus
+        private void StartVehicleFireCall()
         {
             {
                 var Number = random.Next(4);
@@ -46,7 +46,7 @@ namespace RescueModV
                     }
                 }
 
-                ChooseMessage(4);
+                ChooseVehicleModel(4);
                 var vehicleModel = new Model(vehicleModelName);
                 vehicleModel.Request(1000);
 
@@ -72,13 +72,13 @@ namespace RescueModV
                     TTS_call.Rate = -3;
                 }
                 CallInfo();
-                Tick += OnScenarioTick;
+                Tick += OnVehicleFireTick;
                 Interval = 10;
 
             }
         }
 
-        void OnScenarioTick(object sender, EventArgs e)
+        void OnVehicleFireTick(object sender, EventArgs e)
         {
 
             if (Game.Player.Character.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 30.0f)
@@ -100,7 +100,7 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    Tick -= OnScenarioTick;
+                    Tick -= OnVehicleFireTick;
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
@@ -112,9 +112,9 @@ namespace RescueModV
             }
         }
 
-        private void StartSecondScenario()
+        private void StartExplosionCall()
         {
-            ApplyRandomPreset();
+            ChooseExplosionSpawn();
             targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
             targetBlip.Color = BlipColor.Red;
             targetBlip.ShowRoute = true;
@@ -129,7 +129,7 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += OnTick5;
+            Tick += OnExplosionTick;
             Interval = 10;
             IsPoliceOnScene = true;
 
