@@ -37,10 +37,10 @@ namespace RescueModV
             }
 
             ChooseVehicleModel(2);
-            HelicopterVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(this.spawnX, this.spawnY, this.spawnZ - 1.5f));
+            VictimVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(this.spawnX, this.spawnY, this.spawnZ - 1.5f));
             Script.Wait(10);
-            HelicopterVehicle.FreezePosition = true;
-            HealedPed = HelicopterVehicle.CreateRandomPedOnSeat(VehicleSeat.Driver);
+            VictimVehicle.FreezePosition = true;
+            HealedPed = VictimVehicle.CreateRandomPedOnSeat(VehicleSeat.Driver);
             targetBlip = World.CreateBlip(HealedPed.Position, 180.0f);
             targetBlip.Color = BlipColor.Yellow;
             targetBlip.Alpha = 60;
@@ -54,8 +54,8 @@ namespace RescueModV
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            HelicopterVehicle.EngineHealth = 30.0f;
-            HelicopterVehicle.Health = 30;
+            VictimVehicle.EngineHealth = 30.0f;
+            VictimVehicle.Health = 30;
             Tick += OnAircraftDownTick;
             Interval = 10;
         }
@@ -64,16 +64,16 @@ namespace RescueModV
         {
             if (Game.Player.Character.IsInVehicle())
             {
-                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 125.0f) && !IsSceneTriggered)
+                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(VictimVehicle.Position, 125.0f) && !IsSceneTriggered)
                 {
                     IsSceneTriggered = true;
                     Function.Call((Hash)0x56CEF0AC79073BDE, HealedPed, false);
-                    HealedPed.SetIntoVehicle(HelicopterVehicle, VehicleSeat.Passenger);
+                    HealedPed.SetIntoVehicle(VictimVehicle, VehicleSeat.Passenger);
                     Script.Wait(10);
-                    HealedPed.Task.LeaveVehicle( HelicopterVehicle, false);
+                    HealedPed.Task.LeaveVehicle( VictimVehicle, false);
                     Script.Wait(1050);
-                    HealedPed.Task.GoTo(HelicopterVehicle.Position.Around(4.0f));
-                    HelicopterVehicle.FreezePosition = false;
+                    HealedPed.Task.GoTo(VictimVehicle.Position.Around(4.0f));
+                    VictimVehicle.FreezePosition = false;
 
                     if (IsAtSea)
                     {
@@ -88,7 +88,7 @@ namespace RescueModV
                     }
                 }
 
-                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 95.0f))
+                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(VictimVehicle.Position, 95.0f))
                 {
                     if (!HasArrived)
                     {

@@ -14,21 +14,21 @@ namespace RescueModV
     {
         private void UpdateBoardingSequence(Object sender, EventArgs e)
         {
-            if (GunmanPed.Position.DistanceTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.30f, 0.0f))) < 0.1f)
+            if (BackupCrewPed.Position.DistanceTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.30f, 0.0f))) < 0.1f)
             {
                 Tick -= UpdateBoardingSequence;
                 if (!IsVictimDead)
                 {
-                    GunmanPed.Task.WanderAround();
+                    BackupCrewPed.Task.WanderAround();
                     Wait(800);
-                    DriverPed2.Task.ClearAll();
-                    DriverPed2.Task.GoTo(backupVehicle);
+                    BackupDriverPed.Task.ClearAll();
+                    BackupDriverPed.Task.GoTo(backupVehicle);
                     Wait(100);
-                    DriverPed2.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
-                    GunmanPed.Task.ClearAll();
-                    GunmanPed.Task.GoTo(backupVehicle);
+                    BackupDriverPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
+                    BackupCrewPed.Task.ClearAll();
+                    BackupCrewPed.Task.GoTo(backupVehicle);
                     Wait(100);
-                    GunmanPed.Task.EnterVehicle(backupVehicle, VehicleSeat.RightRear);
+                    BackupCrewPed.Task.EnterVehicle(backupVehicle, VehicleSeat.RightRear);
                     Wait(2000);
                     HealedPed.FreezePosition = false;
                     HealedPed.Task.ClearAll();
@@ -40,20 +40,20 @@ namespace RescueModV
                 }
                 else
                 {
-                    GunmanPed.Heading = HealedPed.Heading + 85.0f;
+                    BackupCrewPed.Heading = HealedPed.Heading + 85.0f;
                     Wait(35);
-                    GunmanPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6.0f, 11000, true, 6.0f);
+                    BackupCrewPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6.0f, 11000, true, 6.0f);
                     Wait(11000);
-                    GunmanPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(919), 6.0f, 16500, true, 6.0f);
+                    BackupCrewPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(919), 6.0f, 16500, true, 6.0f);
                     Wait(16500);
-                    DriverPed2.Task.ClearAll();
-                    DriverPed2.Task.GoTo(backupVehicle);
+                    BackupDriverPed.Task.ClearAll();
+                    BackupDriverPed.Task.GoTo(backupVehicle);
                     Wait(100);
-                    DriverPed2.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
-                    GunmanPed.Task.ClearAll();
-                    GunmanPed.Task.GoTo(backupVehicle);
+                    BackupDriverPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Driver);
+                    BackupCrewPed.Task.ClearAll();
+                    BackupCrewPed.Task.GoTo(backupVehicle);
                     Wait(100);
-                    GunmanPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Passenger);
+                    BackupCrewPed.Task.EnterVehicle(backupVehicle, VehicleSeat.Passenger);
                     Interval = 10;
                     Tick += UpdateBackupDeparture;
                 }
@@ -66,11 +66,11 @@ namespace RescueModV
             {
                 if (HealedPed.IsInVehicle())
                 {
-                    if (GunmanPed.IsInVehicle())
+                    if (BackupCrewPed.IsInVehicle())
                     {
-                        if (DriverPed2.IsInVehicle())
+                        if (BackupDriverPed.IsInVehicle())
                         {
-                            DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
+                            BackupDriverPed.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
                             Tick -= UpdateBackupDeparture;
                         }
                     }
@@ -78,11 +78,11 @@ namespace RescueModV
             }
             else
             {
-                if (GunmanPed.IsInVehicle())
+                if (BackupCrewPed.IsInVehicle())
                 {
-                    if (DriverPed2.IsInVehicle())
+                    if (BackupDriverPed.IsInVehicle())
                     {
-                        DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
+                        BackupDriverPed.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(6000.0f), 20.0f, 20.0f, 1);
                         Tick -= UpdateBackupDeparture;
                     }
                 }
@@ -96,19 +96,19 @@ namespace RescueModV
             backupVehicle.PlaceOnNextStreet();
             backupVehicle.PlaceOnGround();
             backupVehicle.SirenActive = true;
-            DriverPed2 = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
-            DriverPed2.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
-            DriverPed2.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
-            GunmanPed = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
-            GunmanPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
-            GunmanPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+            BackupDriverPed = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
+            BackupDriverPed.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
+            BackupDriverPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+            BackupCrewPed = World.CreatePed(new Model(1581098148), backupVehicle.Position.Around(1.0f));
+            BackupCrewPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
+            BackupCrewPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
             if (IsOnCall)
             {
-                DriverPed2.Task.DriveTo(backupVehicle, new Vector3(spawnX2, spawnY2, spawnZ2), 15.0f, 16.0f, 6);
+                BackupDriverPed.Task.DriveTo(backupVehicle, new Vector3(spawnX2, spawnY2, spawnZ2), 15.0f, 16.0f, 6);
             }
             else
             {
-                DriverPed2.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(1.0f), 12.0f, 16.0f, 6);
+                BackupDriverPed.Task.DriveTo(backupVehicle, Game.Player.Character.Position.Around(1.0f), 12.0f, 16.0f, 6);
             }
         }
 

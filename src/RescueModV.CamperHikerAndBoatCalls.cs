@@ -253,9 +253,9 @@ namespace RescueModV
             ChooseRandomSeaSpawn();
             ChooseVehicleModel(3);
 
-            HelicopterVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(spawnX, spawnY, spawnZ));
+            VictimVehicle = World.CreateVehicle(new Model(vehicleModelName), new Vector3(spawnX, spawnY, spawnZ));
             Wait(10);
-            HealedPed = HelicopterVehicle.CreateRandomPedOnSeat(VehicleSeat.Driver);
+            HealedPed = VictimVehicle.CreateRandomPedOnSeat(VehicleSeat.Driver);
             targetBlip = World.CreateBlip(HealedPed.Position, 180f);
             targetBlip.Color = BlipColor.Yellow;
             targetBlip.Alpha = 60;
@@ -272,10 +272,10 @@ namespace RescueModV
             }
 
             CallInfo();
-            HealedPed.Task.DriveTo(HelicopterVehicle, HelicopterVehicle.Position.Around(1), 3, 5);
+            HealedPed.Task.DriveTo(VictimVehicle, VictimVehicle.Position.Around(1), 3, 5);
             Script.Wait(5000);
-            HelicopterVehicle.EngineHealth = 30;
-            HelicopterVehicle.Health = 30;
+            VictimVehicle.EngineHealth = 30;
+            VictimVehicle.Health = 30;
             this.Tick += this.OnSinkingBoatTick;
             this.Interval = 10;
         }
@@ -283,18 +283,18 @@ namespace RescueModV
         {
             if (Game.Player.Character.IsInVehicle())
             {
-                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 125))
+                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(VictimVehicle.Position, 125))
                 {
                     if (!IsSceneTriggered)
                     {
                         IsSceneTriggered = true;
                         Function.Call((Hash)6255201556019755998L, HealedPed, false);
-                        HealedPed.SetIntoVehicle(HelicopterVehicle, VehicleSeat.LeftRear);
+                        HealedPed.SetIntoVehicle(VictimVehicle, VehicleSeat.LeftRear);
                         Wait(5);
-                        HealedPed.Task.LeaveVehicle(HelicopterVehicle, false);
+                        HealedPed.Task.LeaveVehicle(VictimVehicle, false);
                         Wait(1050);
 
-                        HealedPed.Task.GoTo(HelicopterVehicle.Position.Around(5));
+                        HealedPed.Task.GoTo(VictimVehicle.Position.Around(5));
 
                         backupVehicle = World.CreateVehicle(new Model(StringTable.GetString(12042)), new Vector3(spawnX, spawnY, spawnZ).Around(120));
                         Wait(50);
@@ -308,7 +308,7 @@ namespace RescueModV
                 }
 
 
-                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(HelicopterVehicle.Position, 95F))
+                if (Game.Player.Character.CurrentVehicle.IsInRangeOf(VictimVehicle.Position, 95F))
                 {
                     if (!HasArrived)
                     {

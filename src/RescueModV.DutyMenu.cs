@@ -178,13 +178,13 @@ namespace RescueModV
                 ChooseVehicleModel(0);
                 SpawnBackupVehicle(new Model(vehicleModelName));
 
-                DriverPed2 = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
-                DriverPed2.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
-                DriverPed2.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+                BackupDriverPed = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
+                BackupDriverPed.SetIntoVehicle(backupVehicle, VehicleSeat.Driver);
+                BackupDriverPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
                 Script.Wait(50);
-                GunmanPed = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
-                GunmanPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
-                GunmanPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
+                BackupCrewPed = World.CreatePed(new Model(PedHash.Cop01SMY), backupVehicle.Position.Around(1f));
+                BackupCrewPed.SetIntoVehicle(backupVehicle, VehicleSeat.Passenger);
+                BackupCrewPed.Weapons.Give(WeaponHash.Pistol, 1000, true, true);
 
                 SendBackupToScene(4391, 4440);
             }
@@ -192,11 +192,11 @@ namespace RescueModV
             {
                 SpawnBackupVehicle(new Model(StringTable.GetString(3346)));
 
-                DriverPed2 = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Driver);
+                BackupDriverPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Driver);
                 Script.Wait(50);
-                GunmanPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Passenger);
-                AttackerPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.RightRear);
-                BystanderPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.LeftRear);
+                BackupCrewPed = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.Passenger);
+                BackupCrewPed2 = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.RightRear);
+                BackupCrewPed3 = SpawnCrewMember(StringTable.GetString(4501), VehicleSeat.LeftRear);
 
                 SendBackupToScene(4534, 4581);
             }
@@ -204,9 +204,9 @@ namespace RescueModV
             {
                 SpawnBackupVehicle(new Model(StringTable.GetString(3372)));
 
-                DriverPed2 = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Driver);
+                BackupDriverPed = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Driver);
                 Script.Wait(50);
-                GunmanPed = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Passenger);
+                BackupCrewPed = SpawnCrewMember(StringTable.GetString(3575), VehicleSeat.Passenger);
 
                 SendBackupToScene(4640, 4693);
                 Interval = 10;
@@ -264,25 +264,25 @@ namespace RescueModV
             }
 
             Script.Wait(100);
-            DriverPed2.Task.DriveTo(backupVehicle, DriveTargetPosition, 12f, 16f, 6);
+            BackupDriverPed.Task.DriveTo(backupVehicle, DriveTargetPosition, 12f, 16f, 6);
         }
 
         private void OnDriverNearTarget(object sender, EventArgs e)
         {
-            if (!DriverPed2.IsInVehicle())
+            if (!BackupDriverPed.IsInVehicle())
                 return;
-            if (DriverPed2.Position.DistanceTo(DriveTargetPosition) >= 15f)
+            if (BackupDriverPed.Position.DistanceTo(DriveTargetPosition) >= 15f)
                 return;
 
             Tick -= OnDriverNearTarget;
 
-            GunmanPed.Task.LeaveVehicle();
+            BackupCrewPed.Task.LeaveVehicle();
             Script.Wait(150);
-            GunmanPed.Task.GoTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
+            BackupCrewPed.Task.GoTo(HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
 
-            DriverPed2.Task.LeaveVehicle();
+            BackupDriverPed.Task.LeaveVehicle();
             Script.Wait(150);
-            DriverPed2.Task.GoTo(Game.Player.Character.Position.Around(2f));
+            BackupDriverPed.Task.GoTo(Game.Player.Character.Position.Around(2f));
             Script.Wait(5);
 
             Interval = 10;

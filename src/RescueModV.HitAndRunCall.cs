@@ -38,13 +38,13 @@ namespace RescueModV
                         }
                         else
                         {
-                            if (CaptorPed != null && CaptorPed.Exists())
+                            if (FirefighterPed1 != null && FirefighterPed1.Exists())
                             {
-                                CaptorPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6f, 45000, true, 6f);
+                                FirefighterPed1.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6f, 45000, true, 6f);
                             }
-                            if (HostagePed != null && HostagePed.Exists())
+                            if (FirefighterPed2 != null && FirefighterPed2.Exists())
                             {
-                                Function.Call(Hash.TASK_START_SCENARIO_AT_POSITION, HostagePed, StringTable.GetString(10985), HostagePed.Position.X, HostagePed.Position.Y, HostagePed.Position.Z, HostagePed.Heading, 0, true, true);
+                                Function.Call(Hash.TASK_START_SCENARIO_AT_POSITION, FirefighterPed2, StringTable.GetString(10985), FirefighterPed2.Position.X, FirefighterPed2.Position.Y, FirefighterPed2.Position.Z, FirefighterPed2.Heading, 0, true, true);
                             }
                         }
                     }
@@ -231,19 +231,19 @@ namespace RescueModV
         {
             if (!HasPoliceBackupArrived)
             {
-                if (DriverPed2 != null && DriverPed2.Exists())
+                if (BackupDriverPed != null && BackupDriverPed.Exists())
                 {
-                    if (DriverPed2.IsInVehicle())
+                    if (BackupDriverPed.IsInVehicle())
                     {
-                        if (DriverPed2.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 23)
+                        if (BackupDriverPed.Position.DistanceTo(new Vector3(spawnX2, spawnY2, spawnZ2)) < 23)
                         {
                             HasPoliceBackupArrived = true;
-                            GunmanPed.Task.LeaveVehicle();
+                            BackupCrewPed.Task.LeaveVehicle();
                             Script.Wait(150);
-                            GunmanPed.Task.GoTo(HealedPed.Position.Around(3f));
-                            DriverPed2.Task.LeaveVehicle();
+                            BackupCrewPed.Task.GoTo(HealedPed.Position.Around(3f));
+                            BackupDriverPed.Task.LeaveVehicle();
                             Script.Wait(150);
-                            DriverPed2.Task.GoTo(HealedPed.Position.Around(2.6f));
+                            BackupDriverPed.Task.GoTo(HealedPed.Position.Around(2.6f));
                             Script.Wait(5);
                             if (speechEnabled)
                             {

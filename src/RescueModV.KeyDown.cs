@@ -74,13 +74,13 @@ namespace RescueModV
                                 }
                                 else
                                 {
-                                    if (CaptorPed != null && CaptorPed.Exists())
+                                    if (FirefighterPed1 != null && FirefighterPed1.Exists())
                                     {
-                                        CaptorPed.Task.ClearAllImmediately();
+                                        FirefighterPed1.Task.ClearAllImmediately();
                                         Script.Wait(5);
-                                        CaptorPed.Task.GoTo(HealedPed.Position.Around(2.8f));
+                                        FirefighterPed1.Task.GoTo(HealedPed.Position.Around(2.8f));
                                         Script.Wait(1420);
-                                        CaptorPed.Task.TurnTo(HealedPed);
+                                        FirefighterPed1.Task.TurnTo(HealedPed);
                                     }
                                 }
                             }

@@ -151,13 +151,13 @@ namespace RescueModV
                 }
                 if (IsFireCrewOnScene)
                 {
-                    if (ped == CaptorPed)
+                    if (ped == FirefighterPed1)
                         continue;
-                    if (ped == HostagePed)
+                    if (ped == FirefighterPed2)
                         continue;
-                    if (ped == GuardPed)
+                    if (ped == FirefighterPed3)
                         continue;
-                    if (ped == DriverPed)
+                    if (ped == FirefighterPed4)
                         continue;
                 }
                 if (IsPoliceOnScene)

@@ -24,11 +24,11 @@ namespace RescueModV
             if (vicMod.IsInCdImage && vicMod.IsValid)
             {
                 while (!vicMod.IsLoaded) Script.Wait(0);
-                HelicopterVehicle = World.CreateVehicle(vicMod, new Vector3(spawnX2, spawnY2, spawnZ2));
-                HelicopterVehicle.Heading = spawnHeading;
-                HelicopterVehicle.PlaceOnGround();
+                VictimVehicle = World.CreateVehicle(vicMod, new Vector3(spawnX2, spawnY2, spawnZ2));
+                VictimVehicle.Heading = spawnHeading;
+                VictimVehicle.PlaceOnGround();
             }
-            HealedPed = World.CreateRandomPed(HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, 5, 0)));
+            HealedPed = World.CreateRandomPed(VictimVehicle.GetOffsetInWorldCoords(new Vector3(0, 5, 0)));
             HealedPed.Heading = pedHeading;
 
             if (HealedPed != null && HealedPed.Exists())
@@ -56,7 +56,7 @@ namespace RescueModV
                 if (repModel.IsInCdImage && repModel.IsValid)
                 {
                     while (!repModel.IsLoaded) Script.Wait(0);
-                    PoliceVehicle = World.CreateVehicle(repModel, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, -8, 0)), spawnHeading);
+                    PoliceVehicle = World.CreateVehicle(repModel, VictimVehicle.GetOffsetInWorldCoords(new Vector3(0, -8, 0)), spawnHeading);
                     PoliceVehicle.PlaceOnGround();
                     PoliceVehicle.SirenActive = true;
                     PoliceVehicle.LeftIndicatorLightOn = true;
@@ -69,39 +69,39 @@ namespace RescueModV
                 if (truckModel.IsInCdImage && truckModel.IsValid)
                 {
                     while (!truckModel.IsLoaded) Script.Wait(0);
-                    ExtraVehicle = World.CreateVehicle(truckModel, PoliceVehicle.GetOffsetInWorldCoords(new Vector3(0, -10, 0)), spawnHeading);
-                    ExtraVehicle.PlaceOnGround();
-                    ExtraVehicle.SirenActive = true;
-                    ExtraVehicle.LeftIndicatorLightOn = true;
-                    ExtraVehicle.RightIndicatorLightOn = true;
+                    FireEngine = World.CreateVehicle(truckModel, PoliceVehicle.GetOffsetInWorldCoords(new Vector3(0, -10, 0)), spawnHeading);
+                    FireEngine.PlaceOnGround();
+                    FireEngine.SirenActive = true;
+                    FireEngine.LeftIndicatorLightOn = true;
+                    FireEngine.RightIndicatorLightOn = true;
                 }
                 Model Amb = new Model(PedHash.Fireman01SMY);
                 Amb.Request(1000);
                 if (Amb.IsInCdImage && Amb.IsValid)
                 {
                     while (!Amb.IsLoaded) Script.Wait(0);
-                    CaptorPed = World.CreatePed(Amb, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0)));
+                    FirefighterPed1 = World.CreatePed(Amb, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0)));
                     Script.Wait(1050);
-                    CaptorPed.Heading = HealedPed.Heading + 90;
+                    FirefighterPed1.Heading = HealedPed.Heading + 90;
                     Script.Wait(50);
-                    HostagePed = World.CreatePed(Amb, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.2f, 2.5f, 0)));
-                    GuardPed = World.CreatePed(Amb, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.4f, -3.32f, 0)));
-                    GuardPed.Heading = HelicopterVehicle.Heading - 183f;
-                    DriverPed = World.CreatePed(Amb, HealedPed.Position.Around(1.3f));
+                    FirefighterPed2 = World.CreatePed(Amb, VictimVehicle.GetOffsetInWorldCoords(new Vector3(-0.2f, 2.5f, 0)));
+                    FirefighterPed3 = World.CreatePed(Amb, VictimVehicle.GetOffsetInWorldCoords(new Vector3(-0.4f, -3.32f, 0)));
+                    FirefighterPed3.Heading = VictimVehicle.Heading - 183f;
+                    FirefighterPed4 = World.CreatePed(Amb, HealedPed.Position.Around(1.3f));
                 }
                 Model Swat = new Model(PedHash.Cop01SMY);
                 Swat.Request(1000);
                 if (Swat.IsInCdImage && Swat.IsValid)
                 {
                     while (!Swat.IsLoaded) Script.Wait(0);
-                    guardPed = World.CreatePed(Swat, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.58f, -0.5f, 0)));
+                    guardPed = World.CreatePed(Swat, VictimVehicle.GetOffsetInWorldCoords(new Vector3(-0.58f, -0.5f, 0)));
                     Script.Wait(1050);
-                    guardPed.Heading = HelicopterVehicle.Heading - 90;
+                    guardPed.Heading = VictimVehicle.Heading - 90;
                     Script.Wait(50);
                     var legit = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
-                    ArmedPedA = World.CreatePed(Swat, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(0.65f, -4.9f, 0)));
+                    ArmedPedA = World.CreatePed(Swat, FireEngine.GetOffsetInWorldCoords(new Vector3(0.65f, -4.9f, 0)));
                     Script.Wait(10);
-                    ArmedPedA.Heading = ExtraVehicle.Heading - 180;
+                    ArmedPedA.Heading = FireEngine.Heading - 180;
                     Script.Wait(10);
                     var legit2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
 
@@ -117,7 +117,7 @@ namespace RescueModV
                 if (repModel.IsInCdImage && repModel.IsValid)
                 {
                     while (!repModel.IsLoaded) Script.Wait(0);
-                    PoliceVehicle = World.CreateVehicle(repModel, HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0, -11, 0)), spawnHeading);
+                    PoliceVehicle = World.CreateVehicle(repModel, VictimVehicle.GetOffsetInWorldCoords(new Vector3(0, -11, 0)), spawnHeading);
                     PoliceVehicle.PlaceOnGround();
                     PoliceVehicle.SirenActive = true;
                     PoliceVehicle.LeftIndicatorLightOn = true;
@@ -139,10 +139,10 @@ namespace RescueModV
                 }
                 ReasonText = StringTable.GetString(10815);
             }
-            HelicopterVehicle.Heading = spawnHeading + 20;
-            HelicopterVehicle.OpenDoor(VehicleDoor.Hood, true, true);
-            HelicopterVehicle.OpenDoor(VehicleDoor.Trunk, false, true);
-            HelicopterVehicle.BurstTire(1);
+            VictimVehicle.Heading = spawnHeading + 20;
+            VictimVehicle.OpenDoor(VehicleDoor.Hood, true, true);
+            VictimVehicle.OpenDoor(VehicleDoor.Trunk, false, true);
+            VictimVehicle.BurstTire(1);
 
             targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
             targetBlip.Color = BlipColor.Red;
@@ -185,23 +185,23 @@ namespace RescueModV
                         {
                             Model obj = new Model(StringTable.GetString(1685));
                             obj.Request(2000);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(-0.35f, -8.2f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(0.5f, -6.5f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.5f, -4f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 1f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 4f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 7f, 0)), true, true);
-                            World.CreateProp(obj, ExtraVehicle.GetOffsetInWorldCoords(new Vector3(1.7f, 12f, 0)), true, true);
-                            if (CaptorPed != null && CaptorPed.Exists())
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(-0.35f, -8.2f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(0.5f, -6.5f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(1.5f, -4f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(1.7f, 1f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(1.7f, 4f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(1.7f, 7f, 0)), true, true);
+                            World.CreateProp(obj, FireEngine.GetOffsetInWorldCoords(new Vector3(1.7f, 12f, 0)), true, true);
+                            if (FirefighterPed1 != null && FirefighterPed1.Exists())
                             {
-                                CaptorPed.Position = HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0));
-                                CaptorPed.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6, 65000, true, 6);
+                                FirefighterPed1.Position = HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0));
+                                FirefighterPed1.Task.PlayAnimation(StringTable.GetString(845), StringTable.GetString(892), 6, 65000, true, 6);
                             }
-                            HostagePed.Task.TurnTo(HelicopterVehicle);
+                            FirefighterPed2.Task.TurnTo(VictimVehicle);
                             Function.Call((Hash)0x142A02425FF02BD9, guardPed, StringTable.GetString(11580), 0, false);
                             Function.Call((Hash)0x142A02425FF02BD9, ArmedPedA, StringTable.GetString(11623), 0, false);
-                            Function.Call((Hash)0x142A02425FF02BD9, GuardPed, StringTable.GetString(11684), 0, false);
-                            GuardPed.Position = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(-0.6f, -3.22f, 0));
+                            Function.Call((Hash)0x142A02425FF02BD9, FirefighterPed3, StringTable.GetString(11684), 0, false);
+                            FirefighterPed3.Position = VictimVehicle.GetOffsetInWorldCoords(new Vector3(-0.6f, -3.22f, 0));
                         }
                         else
                         {

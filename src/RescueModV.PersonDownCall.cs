@@ -51,43 +51,43 @@ namespace RescueModV
                 {
                     targetBlip.Remove();
                 }
-                if (HelicopterVehicle != null && HelicopterVehicle.Exists())
+                if (VictimVehicle != null && VictimVehicle.Exists())
                 {
-                    HelicopterVehicle.MarkAsNoLongerNeeded();
+                    VictimVehicle.MarkAsNoLongerNeeded();
                 }
                 if (IsFireCrewOnScene | IsPoliceOnScene)
                 {
                     if (IsFireCrewOnScene)
                     {
-                        if (DriverPed != null && DriverPed.Exists())
+                        if (FirefighterPed4 != null && FirefighterPed4.Exists())
                         {
-                            DriverPed.Task.ClearAllImmediately();
-                            DriverPed.Task.GoTo(ExtraVehicle);
+                            FirefighterPed4.Task.ClearAllImmediately();
+                            FirefighterPed4.Task.GoTo(FireEngine);
                             Wait(1000);
-                            DriverPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.LeftRear);
+                            FirefighterPed4.Task.EnterVehicle(FireEngine, VehicleSeat.LeftRear);
                         }
-                        if (GuardPed != null && GuardPed.Exists())
+                        if (FirefighterPed3 != null && FirefighterPed3.Exists())
                         {
-                            GuardPed.Task.ClearAllImmediately();
-                            GuardPed.Task.GoTo(ExtraVehicle);
+                            FirefighterPed3.Task.ClearAllImmediately();
+                            FirefighterPed3.Task.GoTo(FireEngine);
                             Wait(1000);
-                            GuardPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.RightRear);
+                            FirefighterPed3.Task.EnterVehicle(FireEngine, VehicleSeat.RightRear);
                         }
-                        if (HostagePed != null && HostagePed.Exists())
+                        if (FirefighterPed2 != null && FirefighterPed2.Exists())
                         {
-                            HostagePed.Task.ClearAllImmediately();
-                            HostagePed.Task.GoTo(ExtraVehicle);
+                            FirefighterPed2.Task.ClearAllImmediately();
+                            FirefighterPed2.Task.GoTo(FireEngine);
                             Wait(1000);
-                            HostagePed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.Passenger);
+                            FirefighterPed2.Task.EnterVehicle(FireEngine, VehicleSeat.Passenger);
                         }
-                        if (CaptorPed != null && CaptorPed.Exists())
+                        if (FirefighterPed1 != null && FirefighterPed1.Exists())
                         {
-                            CaptorPed.Task.ClearAllImmediately();
-                            CaptorPed.Task.GoTo(ExtraVehicle);
+                            FirefighterPed1.Task.ClearAllImmediately();
+                            FirefighterPed1.Task.GoTo(FireEngine);
                             Wait(1000);
-                            CaptorPed.Task.EnterVehicle(ExtraVehicle, VehicleSeat.Driver);
+                            FirefighterPed1.Task.EnterVehicle(FireEngine, VehicleSeat.Driver);
                             Wait(1000);
-                            CaptorPed.Task.DriveTo(ExtraVehicle, Game.Player.Character.Position.Around(550.0f), 10f, 25f, 1);
+                            FirefighterPed1.Task.DriveTo(FireEngine, Game.Player.Character.Position.Around(550.0f), 10f, 25f, 1);
                         }
                     }
                     if (IsPoliceOnScene)
@@ -221,11 +221,11 @@ namespace RescueModV
                         if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
                         {
                             while (!vehicleModel.IsLoaded) Script.Wait(0);
-                            ExtraVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
-                            ExtraVehicle.PlaceOnGround();
-                            ExtraVehicle.SirenActive = true;
-                            ExtraVehicle.LeftIndicatorLightOn = true;
-                            ExtraVehicle.RightIndicatorLightOn = true;
+                            FireEngine = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+                            FireEngine.PlaceOnGround();
+                            FireEngine.SirenActive = true;
+                            FireEngine.LeftIndicatorLightOn = true;
+                            FireEngine.RightIndicatorLightOn = true;
                         }
                         ReasonText = StringTable.GetString(10792);
                         Model pedModel = new Model(PedHash.Fireman01SMY);
@@ -233,16 +233,16 @@ namespace RescueModV
                         if (pedModel.IsInCdImage && pedModel.IsValid)
                         {
                             while (!pedModel.IsLoaded) Script.Wait(0);
-                            CaptorPed = World.CreatePed(pedModel.Hash, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
+                            FirefighterPed1 = World.CreatePed(pedModel.Hash, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f)));
                             Script.Wait(1050);
-                            CaptorPed.Heading = HealedPed.Heading + 90;
+                            FirefighterPed1.Heading = HealedPed.Heading + 90;
                             Script.Wait(50);
-                            HostagePed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.2f));
-                            HostagePed.Task.TurnTo(HealedPed);
-                            GuardPed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.6f));
-                            GuardPed.Task.TurnTo(HealedPed);
-                            DriverPed = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(2.0f));
-                            DriverPed.Task.TurnTo(HealedPed);
+                            FirefighterPed2 = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.2f));
+                            FirefighterPed2.Task.TurnTo(HealedPed);
+                            FirefighterPed3 = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.6f));
+                            FirefighterPed3.Task.TurnTo(HealedPed);
+                            FirefighterPed4 = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(2.0f));
+                            FirefighterPed4.Task.TurnTo(HealedPed);
                         }
                     }
                     else

@@ -53,9 +53,9 @@ namespace RescueModV
                 if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
                 {
                     while (!vehicleModel.IsLoaded) Wait(0);
-                    HelicopterVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2));
-                    HelicopterVehicle.PlaceOnGround();
-                    HelicopterVehicle.Heading = spawnHeading;
+                    VictimVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2));
+                    VictimVehicle.PlaceOnGround();
+                    VictimVehicle.Heading = spawnHeading;
                 }
 
                 targetBlip = World.CreateBlip(new Vector3(spawnX2, spawnY2, spawnZ2));
@@ -86,10 +86,10 @@ namespace RescueModV
                 if (!IsSceneTriggered)
                 {
                     IsSceneTriggered = true;
-                    Vector3 Camera1 = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
+                    Vector3 Camera1 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
                     Function.Call(Hash.ADD_EXPLOSION, Camera1.X, Camera1.Y, Camera1.Z, 23, 30, false, false, false);
                     Function.Call(Hash.START_SCRIPT_FIRE, Camera1.X, Camera1.Y, Camera1.Z, 3500, true);
-                    Vector3 Camera2 = HelicopterVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.6f, -0.1f));
+                    Vector3 Camera2 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.6f, -0.1f));
                     Function.Call(Hash.ADD_EXPLOSION, Camera2.X, Camera2.Y, Camera2.Z, 23, 30, false, false, false);
                     Function.Call(Hash.START_SCRIPT_FIRE, Camera2.X, Camera2.Y, Camera2.Z, 3500, true);
                 }

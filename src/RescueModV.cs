@@ -50,14 +50,14 @@ namespace RescueModV
 		private Ped HealedPed;
 		private Ped guardPed;
 		private Ped ArmedPedA;
-		private Ped CaptorPed;
-		private Ped HostagePed;
-		private Ped GuardPed;
-		private Ped DriverPed;
-		private Ped DriverPed2;
-		private Ped GunmanPed;
-		private Ped AttackerPed;
-		private Ped BystanderPed;
+		private Ped FirefighterPed1;
+		private Ped FirefighterPed2;
+		private Ped FirefighterPed3;
+		private Ped FirefighterPed4;
+		private Ped BackupDriverPed;
+		private Ped BackupCrewPed;
+		private Ped BackupCrewPed2;
+		private Ped BackupCrewPed3;
 		private Ped PilotPed;
 
 		//Blip related properties
@@ -106,10 +106,10 @@ namespace RescueModV
 
 		private Camera RescueCamera = new Camera(1);
 		private Vehicle[] ConvoyVehicles = new Vehicle[4];
-		private Vehicle HelicopterVehicle = new Vehicle(1);
+		private Vehicle VictimVehicle = new Vehicle(1);
 		private Vehicle backupVehicle = new Vehicle(1);
 		private Vehicle PoliceVehicle = new Vehicle(1);
-		private Vehicle ExtraVehicle = new Vehicle(1);
+		private Vehicle FireEngine = new Vehicle(1);
 
 		private Random random = new Random();
 
