@@ -207,12 +207,12 @@ namespace RescueModV
                             IsWearingTurnoutGear = true;
                             if (Unit == 3)
                             {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 21, 0, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 21, 0, 2);
                                 Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 0, 0, 2);
                             }
                             else
                             {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 18, 0, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 18, 0, 2);
                                 Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 5, 0, 2);
                             }
                         }
@@ -221,14 +221,14 @@ namespace RescueModV
                             IsWearingTurnoutGear = false;
                             if (Unit == 3)
                             {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 0, 2);
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 1, 1, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 1, 0, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 1, 1, 2);
                                 Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 10, 0, 2);
                             }
                             else
                             {
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 8, 0, 2);
-                                Function.Call((Hash)0x262B14F48D29DE80, Game.Player.Character, 8, 8, 1, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 8, 0, 2);
+                                Function.Call(Hash.SET_PED_COMPONENT_VARIATION, Game.Player.Character, 8, 8, 1, 2);
                                 Function.Call((Hash)0x93376B65A266EB5F, Game.Player.Character, 0, 5, 1, 0);
                             }
                         }
@@ -260,8 +260,8 @@ namespace RescueModV
         {
             if (Game.Player.Character.IsInHeli)
             {
-                Function.Call((Hash)0x14E85C5EE7A4D542, Game.Player.Character.CurrentVehicle, true, true);
-                Function.Call((Hash)0xB385454F8791F964, Game.Player.Character.CurrentVehicle, 2);
+                Function.Call(Hash.SET_VEHICLE_SEARCHLIGHT, Game.Player.Character.CurrentVehicle, true, true);
+                Function.Call(Hash.SET_VEHICLE_LIGHT_MULTIPLIER, Game.Player.Character.CurrentVehicle, 2);
             } else
             {
                 World.DrawSpotLight(Game.Player.Character.GetOffsetInWorldCoords(new Vector3(-0.18f, 0.5f, 0.45f)), new Vector3(Game.Player.Character.ForwardVector.X, Game.Player.Character.ForwardVector.Y, Game.Player.Character.ForwardVector.Z), System.Drawing.Color.WhiteSmoke, 10.0f, 2.0f, 14.0f, 13.0f, 20.0f);

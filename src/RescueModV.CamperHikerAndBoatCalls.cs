@@ -288,7 +288,7 @@ namespace RescueModV
                     if (!IsSceneTriggered)
                     {
                         IsSceneTriggered = true;
-                        Function.Call((Hash)6255201556019755998L, HealedPed, false);
+                        Function.Call((Hash)0x56CEF0AC79073BDE, HealedPed, false);
                         HealedPed.SetIntoVehicle(VictimVehicle, VehicleSeat.LeftRear);
                         Wait(5);
                         HealedPed.Task.LeaveVehicle(VictimVehicle, false);
