@@ -96,7 +96,7 @@ namespace RescueModV
                         this.Tick -= OnSinkingBoatTick;
                         if (this.speechEnabled)
                         {
-                            Prompt prompt = TTS_call.SpeakAsync(this.speechPrefix + StringTable.GetString(11928));
+                            TTS_call.SpeakAsync(this.speechPrefix + StringTable.GetString(11928));
                             TTS_call.Rate = -3;
                         }
                         UI.ShowSubtitle(StringTable.GetString(12059), 3000);

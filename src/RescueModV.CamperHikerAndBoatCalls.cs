@@ -21,7 +21,7 @@ namespace RescueModV
 
             Model model = new Model(StringTable.GetString(11741));
             model.Request(2000);
-            Prop hatch = World.CreateProp(model, new Vector3(spawnX, spawnY, spawnZ).Around(1), false, true);
+            World.CreateProp(model, new Vector3(spawnX, spawnY, spawnZ).Around(1), false, true);
 
             Wait(300);
 
@@ -64,7 +64,7 @@ namespace RescueModV
                 Model modelCruiser = new Model(StringTable.GetString(11494));
                 modelCruiser.Request(1000);
                 PoliceVehicle = World.CreateVehicle(modelCruiser, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
-                bool coords = PoliceVehicle.PlaceOnGround();
+                PoliceVehicle.PlaceOnGround();
                 PoliceVehicle.SirenActive = true;
                 ReasonText = StringTable.GetString(11774);
                 Model modelCop1 = new Model(StringTable.GetString(11509));
@@ -76,7 +76,7 @@ namespace RescueModV
                 modelcop2.Request(1000);
                 ArmedPedA = World.CreatePed(modelcop2, HealedPed.Position.Around(1.6f));
                 ArmedPedA.Task.TurnTo(HealedPed);
-                Weapon WeaponCreator2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
             }
 
             targetBlip = World.CreateBlip(HealedPed.Position, 180f);
@@ -89,7 +89,7 @@ namespace RescueModV
 
             if (speechEnabled)
             {
-                Prompt callPrompt = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName + StringTable.GetString(10960) + ReasonText);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName + StringTable.GetString(10960) + ReasonText);
                 TTS_call.Rate = -3;
             }
 
@@ -124,7 +124,7 @@ namespace RescueModV
                     this.Tick -= this.OnInjuredCamperTick;
                     if (speechEnabled)
                     {
-                        Prompt FinalMessage_Speak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
+                        TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
                         TTS_call.Rate = -3;
                     }
                 }
@@ -176,14 +176,14 @@ namespace RescueModV
                 Model modelCruiser = new Model(StringTable.GetString(11494));
                 modelCruiser.Request(1000);
                 PoliceVehicle = World.CreateVehicle(modelCruiser, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
-                bool coords = PoliceVehicle.PlaceOnGround();
+                PoliceVehicle.PlaceOnGround();
                 PoliceVehicle.SirenActive = true;
                 ReasonText = StringTable.GetString(11774);
                 Model modelCop1 = new Model(StringTable.GetString(11509));
                 modelCop1.Request(1000);
                 guardPed = World.CreatePed(modelCop1, HealedPed.GetOffsetInWorldCoords(new Vector3(0.65f, -0.3f, 0f))); Script.Wait(1050);
                 guardPed.Heading = HealedPed.Heading + 90; Script.Wait(50);
-                Weapon WeaponCreator = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                 Model modelcop2 = new Model(StringTable.GetString(11509));
                 modelcop2.Request(1000);
                 ArmedPedA = World.CreatePed(modelcop2, HealedPed.Position.Around(1.6f));
@@ -205,7 +205,7 @@ namespace RescueModV
 
             if (speechEnabled)
             {
-                Prompt callPrompt = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName);
                 TTS_call.Rate = -3;
             }
 
@@ -267,7 +267,7 @@ namespace RescueModV
 
             if (speechEnabled)
             {
-                Prompt callPrompt = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11854) + TitleText + StringTable.GetString(11911) + locationName);
                 TTS_call.Rate = -3;
             }
 
@@ -316,7 +316,7 @@ namespace RescueModV
                         this.Tick -= this.OnSinkingBoatTick;
                         if (speechEnabled)
                         {
-                            Prompt FinalMessage_Speak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
+                            TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11928));
                             TTS_call.Rate = -3;
                         }
                         UI.ShowSubtitle(StringTable.GetString(12059), 3000);

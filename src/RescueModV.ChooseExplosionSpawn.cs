@@ -8,8 +8,7 @@ namespace RescueModV
 		private void ChooseExplosionSpawn()
 		{
 			int num;
-			bool flag = Station == 1;
-			if (flag)
+			if (Station == 1)
 			{
 				do
 				{

@@ -157,7 +157,7 @@ namespace RescueModV {
 					this.Tick -= OnExplosionAndFireTick;
 					targetBlip.Remove();
 					if(speechEnabled) {
-						Prompt prompt = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
+						TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
 						
 						TTS_call.Rate = -3;
 					}

@@ -119,7 +119,7 @@ namespace RescueModV
 
                     if (speechEnabled)
                     {
-                        Prompt prompt = TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(11046));
+                        TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(11046));
                         TTS_call.Rate = -3;
                     }
                 }

@@ -59,7 +59,7 @@ namespace RescueModV
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
-                        var tutor = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
+                        TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
                         TTS_call.Rate = -3;
                     }
                     UI.ShowSubtitle(StringTable.GetString(11081), 5000);
@@ -137,7 +137,7 @@ namespace RescueModV
                 ChooseVehicleModel(0);
                 IsPoliceOnScene = true;
                 var mod = new GTA.Model(vehicleModelName);
-                var loaded = mod.Request(1000);
+                mod.Request(1000);
                 if (mod.IsInCdImage && mod.IsValid)
                 {
                     while (!mod.IsLoaded) Script.Wait(0);
@@ -168,7 +168,7 @@ namespace RescueModV
                     Script.Wait(20);
                     ArmedPedA.Task.TurnTo(HealedPed);
                     Script.Wait(100);
-                    var armed = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                 }
             }
             else
@@ -179,7 +179,7 @@ namespace RescueModV
             TitleText = StringTable.GetString(11147);
             if (speechEnabled)
             {
-                var training = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName + StringTable.GetString(10960) + ReasonText);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName + StringTable.GetString(10960) + ReasonText);
                 TTS_call.Rate = -3;
             }
             CallInfo();
@@ -216,7 +216,7 @@ namespace RescueModV
                     {
                         if (speechEnabled)
                         {
-                            var tutor = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11170));
+                            TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11170));
                             TTS_call.Rate = -3;
                         }
                         SpawnPoliceBackup();
@@ -247,7 +247,7 @@ namespace RescueModV
                             Script.Wait(5);
                             if (speechEnabled)
                             {
-                                var soon = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11243));
+                                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11243));
                                 TTS_call.Rate = -3;
                             }
                         }
@@ -263,7 +263,7 @@ namespace RescueModV
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
-                        var tutor = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
+                        TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
                         TTS_call.Rate = -3;
                     }
                     UI.ShowSubtitle(StringTable.GetString(11081), 5000);
@@ -297,7 +297,7 @@ namespace RescueModV
             ReasonText = StringTable.GetString(11357);
             if (speechEnabled)
             {
-                var training = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName);
                 TTS_call.Rate = -3;
             }
             CallInfo();

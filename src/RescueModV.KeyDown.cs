@@ -370,7 +370,7 @@ namespace RescueModV
                                     CarriesPatients = true;
                                     speechPrefix = Resources.StringTable.GetString(1571);
                                     Model bib1 = new Model(Resources.StringTable.GetString(1590));
-                                    bool jd = bib1.Request(1000);
+                                    bib1.Request(1000);
                                     if (bib1.IsLoaded)
                                     {
                                         Function.Call(Hash.SET_PLAYER_MODEL, Game.Player, bib1.Hash);
@@ -432,7 +432,7 @@ namespace RescueModV
                             addStimulant1.Request(2000);
                             while (addStimulant1.IsLoaded == false)
                                 Script.Wait(5);
-                            Prop addedStimulant1 = World.CreateProp(addStimulant1, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0, 1f, 0)), true, true);
+                            World.CreateProp(addStimulant1, Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0, 1f, 0)), true, true);
                         }
                     }
                     else if (Department == 2)

@@ -98,12 +98,12 @@ namespace RescueModV
                     Script.Wait(1050);
                     guardPed.Heading = VictimVehicle.Heading - 90;
                     Script.Wait(50);
-                    var legit = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                     ArmedPedA = World.CreatePed(Swat, FireEngine.GetOffsetInWorldCoords(new Vector3(0.65f, -4.9f, 0)));
                     Script.Wait(10);
                     ArmedPedA.Heading = FireEngine.Heading - 180;
                     Script.Wait(10);
-                    var legit2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
 
                 }
                 ReasonText = StringTable.GetString(11540);
@@ -132,10 +132,10 @@ namespace RescueModV
                     Script.Wait(1050);
                     guardPed.Heading = HealedPed.Heading + 90;
                     Script.Wait(50);
-                    var legit = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                     ArmedPedA = World.CreatePed(Swat, PoliceVehicle.GetOffsetInWorldCoords(new Vector3(0.65f, -5f, 0)));
                     ArmedPedA.Heading = PoliceVehicle.Heading - 180;
-                    var legit2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                    ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                 }
                 ReasonText = StringTable.GetString(10815);
             }
@@ -152,12 +152,11 @@ namespace RescueModV
             TitleText = StringTable.GetString(11573);
             if (speechEnabled)
             {
-                SpeechSynthesizer TTS_EN_US = TTS_call;
-                Prompt StopSpeak = TTS_EN_US.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName);
+                TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(10908) + TitleText + StringTable.GetString(10937) + locationName);
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            this.Tick += new System.EventHandler(this.OnMvaTick);
+            this.Tick += this.OnMvaTick;
             this.Interval = 10;
         }
 
@@ -220,11 +219,11 @@ namespace RescueModV
                 if (!HasArrived)
                 {
                     HasArrived = true;
-                    this.Tick -= new System.EventHandler(this.OnMvaTick);
+                    this.Tick -= this.OnMvaTick;
                     targetBlip.Remove();
                     if (speechEnabled)
                     {
-                        Prompt StopSpeak = TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
+                        TTS_call.SpeakAsync(speechPrefix + StringTable.GetString(11046));
                         TTS_call.Rate = -3;
                     }
                     UI.ShowSubtitle(StringTable.GetString(11081), 5000);

@@ -25,7 +25,7 @@ namespace RescueModV
             TopContainer.Items.Add(new UIText("A rescue unit has been dispatched.", new Point(0, 0), 0.48f, Color.WhiteSmoke, GTA.Font.ChaletComprimeCologne, true));
             TopContainer.Enabled = true;
             Interval = 10;
-            Tick += new EventHandler(OnTick);
+            Tick += OnTick;
         }
 
         private void OnTick(object sender, EventArgs e)

@@ -254,7 +254,7 @@ namespace RescueModV
                         if (vehicleModel.IsInCdImage && vehicleModel.IsValid)
                         {
                             while (!vehicleModel.IsLoaded) Script.Wait(0);
-                            PoliceVehicle = World.CreateVehicle((Model)vehicleModel.Hash, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+                            PoliceVehicle = World.CreateVehicle(vehicleModel, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
                             PoliceVehicle.PlaceOnGround();
                             PoliceVehicle.SirenActive = true;
                             PoliceVehicle.LeftIndicatorLightOn = true;
@@ -270,14 +270,14 @@ namespace RescueModV
                             Script.Wait(1050);
                             guardPed.Heading = HealedPed.Heading + 90;
                             Script.Wait(50);
-                            Weapon Weapon1 = guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                            guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                             ArmedPedA = World.CreatePed(pedModel.Hash, HealedPed.Position.Around(1.2f));
                             Script.Wait(1050);
                             ArmedPedA.Task.GoTo(ArmedPedA.Position.Around(0.1f));
                             Script.Wait(20);
                             ArmedPedA.Task.TurnTo(HealedPed);
                             Script.Wait(100);
-                            Weapon Weapon2 = ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
+                            ArmedPedA.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
                         }
                     }
                 }

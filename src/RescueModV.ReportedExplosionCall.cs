@@ -35,11 +35,11 @@ namespace RescueModV
 
             if (speechEnabled != false)
             { 
-                var prompt = TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(10908) + TitleText + Resources.StringTable.GetString(10937) + locationName); 
+                TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(10908) + TitleText + Resources.StringTable.GetString(10937) + locationName); 
                 TTS_call.Rate = -3;
             }
             CallInfo();
-            Tick += new System.EventHandler(OnReportedExplosionTick); // Adds a new function to the tick-process
+            Tick += OnReportedExplosionTick; // Adds a new function to the tick-process
             Interval = 10;
         }
     }

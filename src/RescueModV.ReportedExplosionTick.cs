@@ -105,7 +105,7 @@ namespace RescueModV
                 targetBlip.Remove();
                 if (speechEnabled == true)
                 {
-                    Prompt p = TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(11046));
+                    TTS_call.SpeakAsync(speechPrefix + Resources.StringTable.GetString(11046));
                     TTS_call.Rate = -3;
                 }
             }

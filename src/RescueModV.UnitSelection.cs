@@ -13,7 +13,7 @@ namespace RescueModV
     {
         private void DrawOverlay(object sender, EventArgs e)
         {
-            ((UIRectangle)HudContainer).Draw();
+            HudContainer.Draw();
 
             Function.Call(Hash.HIDE_HUD_AND_RADAR_THIS_FRAME);
         }
@@ -84,11 +84,11 @@ namespace RescueModV
                     {
                         ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(-637.805f, -113.112f, 38.069f), 81.902f);
                         
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(-635.059f, -105.487f, 38.11f), 85.1f);
 
-                        placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -97,13 +97,13 @@ namespace RescueModV
 
                     secondaryModel = new Model(StringTable.GetString(3363));
 
-                    bool secondaryRequested = secondaryModel.Request(1000);
+                    secondaryModel.Request(1000);
 
                     if (secondaryModel.IsLoaded)
                     {
                         ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(-651.45f, -106.915f, 37.663f), 120.754f);
                         
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
 
@@ -121,11 +121,11 @@ namespace RescueModV
                     {
                         ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(212.449f, -1650f, 29.571f), 320.844f);
                         
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(209.822f, -1646.26f, 29.571f), 320.664f);
 
-                        placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -134,14 +134,14 @@ namespace RescueModV
 
                     secondaryModel = new Model(StringTable.GetString(3363));
 
-                    bool secondaryRequested = secondaryModel.Request(1000);
+                    secondaryModel.Request(1000);
 
                     if (secondaryModel.IsLoaded)
                     {
                         
                         ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(212.974f, -1636.88f, 29.639f), 320.816f);
                         
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
 
@@ -152,17 +152,17 @@ namespace RescueModV
                 {
                     primaryModel = new Model(StringTable.GetString(3346));
 
-                    bool requested = primaryModel.Request(1000);
+                    primaryModel.Request(1000);
 
                     if (primaryModel.IsLoaded)
                     {
                         ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(1204.731f, -1466.028f, 34.501f), 0.774f);
                         
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         ConvoyVehicles[2] = World.CreateVehicle(primaryModel, new Vector3(1200.692f, -1468.316f, 34.482f), 359.584f);
 
-                        placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -171,14 +171,14 @@ namespace RescueModV
 
                     secondaryModel = new Model(StringTable.GetString(3363));
 
-                    bool secondaryRequested = secondaryModel.Request(1000);
+                    secondaryModel.Request(1000);
 
                     if (secondaryModel.IsLoaded)
                     {
                         
                         ConvoyVehicles[3] = World.CreateVehicle(secondaryModel, new Vector3(1196.504f, -1457.84f, 34.631f), 0.417f);
                         
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
 
@@ -196,14 +196,14 @@ namespace RescueModV
 
                     primaryModel = new Model(StringTable.GetString(3372));
 
-                    bool requested = primaryModel.Request(1000);
+                    primaryModel.Request(1000);
 
                     if (primaryModel.IsLoaded)
                     {
 
                         ConvoyVehicles[1] = World.CreateVehicle(new Model(StringTable.GetString(3372)), new Vector3(-459.589f, -348.508f, 34.14f), 262.148f);
 
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -212,14 +212,14 @@ namespace RescueModV
 
                     secondaryModel = new Model(StringTable.GetString(3391));
 
-                    bool secondaryRequested = secondaryModel.Request(1000);
+                    secondaryModel.Request(1000);
 
                     if (secondaryModel.IsLoaded)
                     {
                         
                         ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(-505.8619f, -308.3525f, 73.55586f), 24.39949f);
 
-                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
                         
                         ConvoyVehicles[2].Livery = 1;
                         
@@ -230,14 +230,14 @@ namespace RescueModV
 
                     tertiaryModel = new Model(StringTable.GetString(3363));
 
-                    bool tertiaryRequested = tertiaryModel.Request(1000);
+                    tertiaryModel.Request(1000);
 
                     if (tertiaryModel.IsLoaded)
                     {
                         
                         ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(-489.2264f, -344.9359f, 34.34736f), 83.16743f);
                         
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
                         
@@ -250,13 +250,13 @@ namespace RescueModV
 
                     primaryModel = new Model(StringTable.GetString(3372));
 
-                    bool requested = primaryModel.Request(1000);
+                    primaryModel.Request(1000);
 
                     if (primaryModel.IsLoaded)
                     {
                         ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(294.345f, -1440.374f, 29.572f), 229.736f);
 
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -272,7 +272,7 @@ namespace RescueModV
                         
                         ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(-450.997f, -298.707f, 78.554f), 82.488f);
 
-                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
                         
                         ConvoyVehicles[2].Livery = 1;
                         
@@ -290,7 +290,7 @@ namespace RescueModV
                         
                         ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(299.0941f, -1429.007f, 29.444f), 229.837f);
                         
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
                         
@@ -302,14 +302,14 @@ namespace RescueModV
                 {
                     primaryModel = new Model(StringTable.GetString(3372));
 
-                    bool requested = primaryModel.Request(1000);
+                    primaryModel.Request(1000);
 
                     if (primaryModel.IsLoaded)
                     {
 
                         ConvoyVehicles[1] = World.CreateVehicle(new Model(StringTable.GetString(3372)), new Vector3(296.268f, -583.63f, 42.917f), 341.134f);
 
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         primaryModel.MarkAsNoLongerNeeded();
                     }
@@ -325,7 +325,7 @@ namespace RescueModV
                         
                         ConvoyVehicles[2] = World.CreateVehicle(secondaryModel, new Vector3(351.2878f, -587.7797f, 74.55441f), 252.4304f);
 
-                        bool placed = ConvoyVehicles[2].PlaceOnGround();
+                        ConvoyVehicles[2].PlaceOnGround();
                         
                         ConvoyVehicles[2].Livery = 1;
                         
@@ -343,7 +343,7 @@ namespace RescueModV
                         
                         ConvoyVehicles[3] = World.CreateVehicle(tertiaryModel, new Vector3(287.3146f, -588.7659f, 42.93612f), 339.2054f);
 
-                        bool placed = ConvoyVehicles[3].PlaceOnGround();
+                        ConvoyVehicles[3].PlaceOnGround();
                         
                         ConvoyVehicles[3].PrimaryColor = VehicleColor.MetallicRed;
                         
@@ -360,14 +360,14 @@ namespace RescueModV
                 {
                     primaryModel = new Model(StringTable.GetString(3391));
 
-                    bool requested = primaryModel.Request(1000);
+                    primaryModel.Request(1000);
 
                     if (primaryModel.IsLoaded)
                     {
 
                         ConvoyVehicles[1] = World.CreateVehicle(primaryModel, new Vector3(-1500.236f, -1051.99f, 5.346f), 176.626f);
 
-                        bool placed = ConvoyVehicles[1].PlaceOnGround();
+                        ConvoyVehicles[1].PlaceOnGround();
 
                         ConvoyVehicles[1].Livery = 1;
 
@@ -410,7 +410,7 @@ namespace RescueModV
 
                     Model playerModel = new Model(PedHash.Michael);
 
-                    bool loaded = playerModel.Request(500);
+                    playerModel.Request(500);
 
                     if (playerModel.IsInCdImage && playerModel.IsValid)
                     {
@@ -440,7 +440,7 @@ namespace RescueModV
 
                     Model playerModel = new Model(-1692214353);
 
-                    bool loaded = playerModel.Request(500);
+                    playerModel.Request(500);
 
                     if (playerModel.IsInCdImage && playerModel.IsValid)
                     {
@@ -513,7 +513,7 @@ namespace RescueModV
                 }
 
                 Model suitModel = new Model(StringTable.GetString(3575));
-                    bool requested = suitModel.Request(1000);
+                    suitModel.Request(1000);
 
                     if (suitModel.IsLoaded)
                     {
@@ -531,11 +531,11 @@ namespace RescueModV
 
                     Model vehicleModel = new Model(StringTable.GetString(3404));
 
-                    bool requested = vehicleModel.Request(1000);
+                    vehicleModel.Request(1000);
 
                     ConvoyVehicles[0] = World.CreateVehicle(vehicleModel, new Vector3(-1204.341f, -1799.344f, 3.535f), 68.62f);
 
-                    bool placed = ConvoyVehicles[0].PlaceOnGround();
+                    ConvoyVehicles[0].PlaceOnGround();
 
                         ConvoyVehicles[1] = World.CreateVehicle(vehicleModel, new Vector3(-1211.203f, -1793.176f, 3.535f), 94.108f);
 
@@ -546,20 +546,20 @@ namespace RescueModV
                 {
                     Model vehicleModel = new Model(StringTable.GetString(3404));
 
-                    bool requested = vehicleModel.Request(1000);
+                    vehicleModel.Request(1000);
 
                     ConvoyVehicles[0] = World.CreateVehicle(vehicleModel, new Vector3(-1473.319f, -1390.14f, 2.065f), 111.812f);
 
-                    bool placed = ConvoyVehicles[0].PlaceOnGround();
+                    ConvoyVehicles[0].PlaceOnGround();
 
 
                     Model trailerModel = new Model(StringTable.GetString(3612));
 
-                    bool trailerRequested = trailerModel.Request(1000);
+                    trailerModel.Request(1000);
 
                     ConvoyVehicles[1] = World.CreateVehicle(trailerModel, ConvoyVehicles[0].GetOffsetInWorldCoords(new Vector3(3.0f, 0.0f, 0.0f)), ConvoyVehicles[0].Heading);
 
-                    bool trailerPlaced = ConvoyVehicles[1].PlaceOnGround();
+                    ConvoyVehicles[1].PlaceOnGround();
                 }
             }
 
@@ -580,7 +580,7 @@ namespace RescueModV
 
             Game.Player.Character.SetIntoVehicle(ConvoyVehicles[SelectedOption], VehicleSeat.Driver);
 
-            Notification notification = UI.Notify(StringTable.GetString(3627));
+            UI.Notify(StringTable.GetString(3627));
 
             InitializeOverlay();
 

@@ -86,12 +86,12 @@ namespace RescueModV
                 if (!IsSceneTriggered)
                 {
                     IsSceneTriggered = true;
-                    Vector3 Camera1 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
-                    Function.Call(Hash.ADD_EXPLOSION, Camera1.X, Camera1.Y, Camera1.Z, 23, 30, false, false, false);
-                    Function.Call(Hash.START_SCRIPT_FIRE, Camera1.X, Camera1.Y, Camera1.Z, 3500, true);
-                    Vector3 Camera2 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.6f, -0.1f));
-                    Function.Call(Hash.ADD_EXPLOSION, Camera2.X, Camera2.Y, Camera2.Z, 23, 30, false, false, false);
-                    Function.Call(Hash.START_SCRIPT_FIRE, Camera2.X, Camera2.Y, Camera2.Z, 3500, true);
+                    Vector3 firePoint1 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.5f, 0.1f));
+                    Function.Call(Hash.ADD_EXPLOSION, firePoint1.X, firePoint1.Y, firePoint1.Z, 23, 30, false, false, false);
+                    Function.Call(Hash.START_SCRIPT_FIRE, firePoint1.X, firePoint1.Y, firePoint1.Z, 3500, true);
+                    Vector3 firePoint2 = VictimVehicle.GetOffsetInWorldCoords(new Vector3(0.0f, 1.6f, -0.1f));
+                    Function.Call(Hash.ADD_EXPLOSION, firePoint2.X, firePoint2.Y, firePoint2.Z, 23, 30, false, false, false);
+                    Function.Call(Hash.START_SCRIPT_FIRE, firePoint2.X, firePoint2.Y, firePoint2.Z, 3500, true);
                 }
             }
 
@@ -133,17 +133,15 @@ namespace RescueModV
             Interval = 10;
             IsPoliceOnScene = true;
 
-            var July = Resources.StringTable.GetString(0x2CE6);
-            var ModelName2 = new Model(July);
-            bool loaded = ModelName2.Request(1000);
-            PoliceVehicle = World.CreateVehicle(ModelName2, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
+            var policeCarModel = new Model(Resources.StringTable.GetString(0x2CE6));
+            policeCarModel.Request(1000);
+            PoliceVehicle = World.CreateVehicle(policeCarModel, new Vector3(spawnX2, spawnY2, spawnZ2), spawnHeading);
             PoliceVehicle.PlaceOnGround();
             PoliceVehicle.SirenActive = true;
             
-            var August = Resources.StringTable.GetString(0x2CF5);
-            var Driver1 = new Model(August);
-            bool test = Driver1.Request(1000);
-            guardPed = World.CreatePed(Driver1, PoliceVehicle.Position.Around(0.6f));
+            var officerModel = new Model(Resources.StringTable.GetString(0x2CF5));
+            officerModel.Request(1000);
+            guardPed = World.CreatePed(officerModel, PoliceVehicle.Position.Around(0.6f));
             Wait(1050);
             guardPed.Task.GoTo(PoliceVehicle.Position.Around(0.3f));
             guardPed.Weapons.Give(WeaponHash.Pistol, 1000, false, true);
