@@ -553,11 +553,11 @@ namespace RescueModV
                     ConvoyVehicles[0].PlaceOnGround();
 
 
-                    Model trailerModel = new Model(StringTable.GetString(3612));
+                    Model quadModel = new Model(StringTable.GetString(3612));
 
-                    trailerModel.Request(1000);
+                    quadModel.Request(1000);
 
-                    ConvoyVehicles[1] = World.CreateVehicle(trailerModel, ConvoyVehicles[0].GetOffsetInWorldCoords(new Vector3(3.0f, 0.0f, 0.0f)), ConvoyVehicles[0].Heading);
+                    ConvoyVehicles[1] = World.CreateVehicle(quadModel, ConvoyVehicles[0].GetOffsetInWorldCoords(new Vector3(3.0f, 0.0f, 0.0f)), ConvoyVehicles[0].Heading);
 
                     ConvoyVehicles[1].PlaceOnGround();
                 }
