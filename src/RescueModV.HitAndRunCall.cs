@@ -109,9 +109,9 @@ namespace RescueModV
             targetBlip.ShowRoute = true;
 
             HealedPed = World.CreateRandomPed(new Vector3(spawnX, spawnY, spawnZ));
-            HealedPed.Heading = pedHeading;
             if (HealedPed != null && HealedPed.Exists())
             {
+                HealedPed.Heading = pedHeading;
                 Wait(50);
                 HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6f, -1, true, 6f);
                 HealedPed.AlwaysKeepTask = true;

@@ -29,10 +29,10 @@ namespace RescueModV
                 VictimVehicle.PlaceOnGround();
             }
             HealedPed = World.CreateRandomPed(VictimVehicle.GetOffsetInWorldCoords(new Vector3(0, 5, 0)));
-            HealedPed.Heading = pedHeading;
 
             if (HealedPed != null && HealedPed.Exists())
             {
+                HealedPed.Heading = pedHeading;
                 Script.Wait(50);
                 int isTherePed = random.Next(10);
                 if (isTherePed < 5)

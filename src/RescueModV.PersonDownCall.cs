@@ -186,9 +186,9 @@ namespace RescueModV
             targetBlip.IsFlashing = true;
             targetBlip.ShowRoute = true;
             HealedPed = World.CreateRandomPed(new Vector3(spawnX, spawnY, spawnZ));
-            HealedPed.Heading = pedHeading;
             if (HealedPed != null && HealedPed.Exists())
             {
+                HealedPed.Heading = pedHeading;
                 Wait(50);
                 HealedPed.Task.PlayAnimation(StringTable.GetString(518), StringTable.GetString(565), 6.0f, -1, true, 6.0f);
                 HealedPed.AlwaysKeepTask = true;
