@@ -118,7 +118,7 @@ namespace RescueModV
 		private UIContainer HealthPanel = new UIContainer();
 		private UIContainer TopContainer = new UIContainer();
 
-		public SpeechSynthesizer TTS_call = new SpeechSynthesizer(); //provides the main text to speech for the callout
+		public SpeechSynthesizer TTS_call = new SpeechSynthesizer { Rate = -3 }; //provides the main text to speech for the callout
 
 		private int ActiveStageIndex = 0;
 

@@ -75,6 +75,17 @@ namespace RescueModV.Tests
         }
 
         [Fact]
+        public void BackupWithNoCallComesToThePlayerAndItsFirstLineIsSpokenSlowly()
+        {
+            OnDuty(1, 1, 1);
+            DutyMenu("Backup");
+            Choose("Police");
+            Assert.Equal("Engine 1, police en route to you.", LastSpoken);
+            Assert.Equal(new[] { -3 }, Host.Script.TTS_call.Rates);
+            Assert.True(World.Vehicles.Last().Position.DistanceTo(Game.Player.Character.Position) < 1f);
+        }
+
+        [Fact]
         public void HelicopterOptionsHoverLightAndSeeAtNight()
         {
             OnDuty(2, 1, 2);

@@ -1,5 +1,5 @@
 // Stand-in for System.Speech.Synthesis (Windows only, not in Mono): it speaks nothing,
-// it prints and records each text it is given.
+// it prints and records each text it is given, and the rate it would be spoken at.
 using System;
 using System.Collections.Generic;
 
@@ -21,9 +21,12 @@ namespace System.Speech.Synthesis
 
         public List<string> Spoken { get; } = new List<string>();
 
+        public List<int> Rates { get; } = new List<int>();
+
         public Prompt SpeakAsync(string textToSpeak)
         {
             Spoken.Add(textToSpeak);
+            Rates.Add(Rate);
             Console.WriteLine("[speech] " + textToSpeak);
             return new Prompt(textToSpeak);
         }
