@@ -210,7 +210,8 @@ namespace RescueModV
 
                 SendBackupToScene(4640, 4693);
                 Interval = 10;
-                Tick += OnDriverNearTarget;
+                if (HealedPed != null)
+                    Tick += OnDriverNearTarget;
             }
 
             CloseMenu();

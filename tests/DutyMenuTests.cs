@@ -75,14 +75,15 @@ namespace RescueModV.Tests
         }
 
         [Fact]
-        public void BackupWithNoCallComesToThePlayerAndItsFirstLineIsSpokenSlowly()
+        public void AnAmbulanceCalledWithNoCallComesToThePlayerAndItsFirstLineIsSpokenSlowly()
         {
             OnDuty(1, 1, 1);
             DutyMenu("Backup");
-            Choose("Police");
-            Assert.Equal("Engine 1, police en route to you.", LastSpoken);
+            Choose("Medic");
+            Assert.Equal("Engine 1, ambulance en route to you.", LastSpoken);
             Assert.Equal(new[] { -3 }, Host.Script.TTS_call.Rates);
             Assert.True(World.Vehicles.Last().Position.DistanceTo(Game.Player.Character.Position) < 1f);
+            Ticks(20);
         }
 
         [Fact]
